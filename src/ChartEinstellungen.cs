@@ -1,4 +1,3 @@
-using SiWaWa.Helfer;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 

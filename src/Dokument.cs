@@ -1,4 +1,3 @@
-using SiWaWa.Helfer;
 using SiWaWa.Properties;
 using System;
 using System.Collections.Generic;
