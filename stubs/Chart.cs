@@ -164,6 +164,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         internal Chart chart;
         internal RectangleF plot;
+        // kleinster Abstand zweier X-Werte: Breite einer Säule samt Zwischenraum
+        internal double abstand = 1;
 
         public ChartArea()
         {
@@ -211,10 +213,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             List<DataPoint> punkte = liste.SelectMany(s => s.Points).ToList();
             double xMin = punkte.Count > 0 ? punkte.Min(p => p.XValue) : 0;
             double xMax = punkte.Count > 0 ? punkte.Max(p => p.XValue) : 1;
+            List<double> xWerte = punkte.Select(p => p.XValue).Distinct().OrderBy(x => x).ToList();
+            abstand = xWerte.Count > 1 ? Enumerable.Range(1, xWerte.Count - 1).Min(i => xWerte[i] - xWerte[i - 1]) : 1;
             if (liste.Any(istSaeule))
             {
-                xMin -= 1;
-                xMax += 1;
+                xMin -= abstand / 2;
+                xMax += abstand / 2;
             }
             AxisX.skaliere(xMin, xMax, false);
             skaliereY(AxisY, liste.Where(s => s.YAxisType == AxisType.Primary));
@@ -241,7 +245,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             List<Series> liste = serien();
             List<Series> nebeneinander = liste.Where(s => s.ChartType == SeriesChartType.Column).ToList();
-            float einheit = Math.Abs(AxisX.wertZuPixel(1) - AxisX.wertZuPixel(0));
+            float einheit = Math.Abs(AxisX.wertZuPixel(abstand) - AxisX.wertZuPixel(0));
             float band = Math.Max(einheit * 0.8f, 1);
             Dictionary<double, double> gestapelt = new Dictionary<double, double>();
             foreach (Series s in liste.Where(istSaeule))
