@@ -183,10 +183,11 @@ namespace SiWaWa
         #region
         private void loadSettings_button_Click(object sender, EventArgs e)
         {
-            Close();
             // BeforeSelect allows only top-level nodes to be selected, so this index is always a
-            // list index.
-            siwawaMainForm.loadSimulationsEinstellungen(einstellungen[settings_treeView.SelectedNode.Index]);
+            // list index. It is read before Close, which under Mono clears the tree's selection.
+            SimulationsEinstellungen einstellung = einstellungen[settings_treeView.SelectedNode.Index];
+            Close();
+            siwawaMainForm.loadSimulationsEinstellungen(einstellung);
         }
         #endregion
 
