@@ -299,7 +299,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             foreach (Series s in liste.Where(s => !istSaeule(s)))
             {
                 Axis y = s.YAxisType == AxisType.Secondary ? AxisY2 : AxisY;
-                PointF[] punkte = s.Points.OrderBy(p => p.XValue).Select(p => new PointF(AxisX.wertZuPixel(p.XValue), y.wertZuPixel(p.YValues[0]))).ToArray();
+                PointF[] punkte = s.Points.Select(p => new PointF(AxisX.wertZuPixel(p.XValue), y.wertZuPixel(p.YValues[0]))).ToArray();
                 if (s.ChartType == SeriesChartType.Line && punkte.Length > 1)
                 {
                     using (Pen stift = new Pen(s.Color, Math.Max(s.BorderWidth, 1))) g.DrawLines(stift, punkte);
