@@ -15,13 +15,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum SeriesChartType { Point, Line, Column, StackedColumn }
 
-    public enum IntervalAutoMode { FixedCount, VariableCount }
+    public enum IntervalAutoMode { VariableCount }
 
     public enum AxisType { Primary, Secondary }
 
     public enum ChartElementType { Nothing, DataPoint, LegendItem, PlottingArea }
 
-    public enum LegendStyle { Column, Row, Table }
+    public enum LegendStyle { Column }
 
     /// <summary>
     /// Lage in Prozent des Charts (bzw. der ChartArea bei InnerPlotPosition); ohne Breite und Höhe automatisch.

@@ -25,12 +25,9 @@ namespace Microsoft.Office.Interop.Outlook
     {
         public string Address { get; internal set; }
 
-        public bool Resolved { get; private set; }
-
         public bool Resolve()
         {
-            Resolved = Address != null && Address.Contains("@");
-            return Resolved;
+            return Address != null && Address.Contains("@");
         }
     }
 
@@ -47,14 +44,13 @@ namespace Microsoft.Office.Interop.Outlook
     public class Attachment
     {
         public string Source { get; internal set; }
-        public string DisplayName { get; internal set; }
     }
 
     public class Attachments : List<Attachment>
     {
         public Attachment Add(object source, object type, object position, object displayName)
         {
-            Attachment attachment = new Attachment { Source = (string)source, DisplayName = Convert.ToString(displayName) };
+            Attachment attachment = new Attachment { Source = (string)source };
             base.Add(attachment);
             return attachment;
         }
