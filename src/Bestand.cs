@@ -290,12 +290,14 @@ namespace SiWaWa
             //alle Bäume bis zur gefundenen bhd-Lücke sind zu verdrängen.
             if (startIndex > 0)
             {
-                // Every living tree below the gap is displaced. Kennzahlen are not refreshed here.
+                // Every living tree below the gap is displaced.
                 for (int i = 0; i < startIndex; i++)
                 {
                     lebendigeBaeume[i].WerdeVerdraengt();
                 }
             }
+
+            this.aktualisiereKennzahlen();
         }
 
         public void dminBereinigung()

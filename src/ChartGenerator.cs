@@ -258,7 +258,7 @@ namespace SiWaWa
                 chart.Annotations[0].Visible = true;
                 if (chartArea == ChartGenerator.ChartAreaGrundflaecheDg || chartArea == ChartGenerator.ChartAreaStammzahlDdom || chartArea == ChartGenerator.ChartAreaVorratDdom)
                 {
-                    chart.Annotations[0].Visible = true;
+                    chart.Annotations[0].Visible = false;
                 }
             }
         }

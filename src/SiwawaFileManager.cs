@@ -176,9 +176,9 @@ namespace SiWaWa
                     xmlTextWriter.WriteStartElement("Simulationseinstellungen");
                         // Settings are taken from the first stand, so an empty list throws here
                         // and is reported as an export error; Simulationsdauer is the number of
-                        // stands, e.g. 11 stands give 11.
+                        // simulated years, one less than the stands, e.g. 11 stands give 10.
                         xmlTextWriter.WriteElementString(encodeLocalName(Resources.Ausgangsalter), bestaende[0].AlterBerechnet.ToString());
-                        xmlTextWriter.WriteElementString(encodeLocalName(Resources.Simulationsdauer), bestaende.Count.ToString());
+                        xmlTextWriter.WriteElementString(encodeLocalName(Resources.Simulationsdauer), (bestaende.Count - 1).ToString());
                         xmlTextWriter.WriteElementString(encodeLocalName(Resources.Bonitaet), bestaende[0].Bonitaet.ToString());
                         xmlTextWriter.WriteElementString(encodeLocalName(Resources.Ertragsniveau), bestaende[0].Ertragsniveau.ToString());
                         xmlTextWriter.WriteElementString(encodeLocalName(Resources.Dro), bestaende[0].DRO.ToString());
@@ -393,15 +393,15 @@ namespace SiWaWa
                     xlWorkSheet.Name = "SiWaWa-Export";
 
                     // rowCounter is the sheet row offset of the current table and tableCounter the
-                    // number of rows it used (header plus data); adding it before each table
+                    // number of rows it used (header plus data); adding it plus one before each table
                     // leaves one blank row between tables. For example the first table starts with
                     // its header on row 3, and a table with 2 data rows moves the next header down
                     // by 3 rows plus the gap.
                     int rowCounter = 1;
-                    int tableCounter = 1;
+                    int tableCounter = 0;
                     foreach (DataTable dt in ds.Tables)            
                     {
-                        rowCounter += tableCounter;
+                        rowCounter += tableCounter + 1;
                         tableCounter = 1;
                         
                         foreach (DataRow dr in dt.Rows)

@@ -334,10 +334,10 @@ namespace SiWaWa
                 if (e.Eingriffstyp == Eingriff.Eingriffstypen.ManuellerEingriff)
                 {
                     // Manual interventions are stored as one entry per BHD class, so the bar shows
-                    // the sum for the year. For example, entries of 3.4 and 2.2 give 5. Passing
+                    // the sum for the year. For example, entries of 3.4 and 2.2 give 6. Passing
                     // false updates only the chart, because einstellungen already holds the
                     // entries.
-                    this.aktualisiereEingriffe(e.SimJahr, e.Eingriffstyp, (int)einstellungen.getEingriffe(e.SimJahr).Sum(eTmp => eTmp.Eingriffsstaerke), false);
+                    this.aktualisiereEingriffe(e.SimJahr, e.Eingriffstyp, (int)Math.Round(einstellungen.getEingriffe(e.SimJahr).Sum(eTmp => eTmp.Eingriffsstaerke)), false);
                 }
                 else
                 {

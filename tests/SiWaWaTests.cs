@@ -98,6 +98,9 @@ namespace SiWaWa.Tests
 
             Assert.All(lebendig.Take(5), baum => Assert.Equal(Baum.Baumzustand.verdraengt, baum.Zustand));
             Assert.All(lebendig.Skip(5), baum => Assert.Equal(Baum.Baumzustand.lebendig, baum.Zustand));
+            // die Kennzahlen zeigen nur noch die lebenden Bäume
+            Assert.Equal(lebendig.Count - 5, b.Stammzahl);
+            Assert.Equal(b.getGrundflaeche(Baum.Baumzustand.lebendig), b.Grundflaeche);
             b.bhdLueckenBereinigung(5);
             Assert.Equal(verdraengtVorher + 5, b.Baeume.Count(baum => baum.Zustand == Baum.Baumzustand.verdraengt));
         }
@@ -180,6 +183,8 @@ namespace SiWaWa.Tests
             Chart entwicklung = new Chart();
             Chart zustand = new Chart();
             ChartGenerator.addChartArea(entwicklung, "Stammzahl", "x", "y", true);
+            ChartGenerator.addChartArea(entwicklung, ChartGenerator.ChartAreaStammzahlDdom, "x", "y", true);
+            ChartGenerator.addAnnotion(entwicklung);
             ChartEinstellungen chartEinstellungen = new ChartEinstellungen();
             // "Farbe ändern" legt die Serie mit der neuen Farbe in den ChartEinstellungen ab
             Series gefaerbt = new Series("N-Geerntet");
@@ -203,6 +208,10 @@ namespace SiWaWa.Tests
             Assert.Equal(0, serie.Points[3].YValues[0]);
             Assert.True(serie.Points[8].YValues[0] > serie.Points[4].YValues[0] && serie.Points[4].YValues[0] > 0);
             Assert.Equal(bestaende[7].Stammzahl, entwicklung.Series["N-Lebendig"].Points[7].YValues[0]);
+            // der Jahresmarker steht nur auf Flächen mit Jahren auf der X-Achse
+            Assert.True(entwicklung.Annotations[0].Visible);
+            generator.loadChartArea(entwicklung, ChartGenerator.ChartAreaStammzahlDdom);
+            Assert.False(entwicklung.Annotations[0].Visible);
         }
     }
 
@@ -223,6 +232,10 @@ namespace SiWaWa.Tests
             List<string[]> zeilen = File.ReadAllLines(xls).Select(z => z.Split('\t')).ToList();
             int kopf = zeilen.FindIndex(z => z[0] == "Bestandesalter");
             Assert.True(kopf > 0);
+            // erste Tabelle ab Zeile 3, dann je eine Leerzeile vor jeder weiteren Tabelle
+            Assert.Equal("Ausgangsalter", zeilen[2][0]);
+            Assert.Equal("5", zeilen[3][Array.IndexOf(zeilen[2], "Simulationsdauer")]);
+            Assert.All(zeilen[kopf - 1], zelle => Assert.Equal("", zelle));
             Assert.Contains("Stammzahl", zeilen[kopf]);
             List<string[]> jahre = zeilen.Skip(kopf + 1).ToList();
             Assert.Equal(6, jahre.Count);
