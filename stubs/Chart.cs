@@ -567,11 +567,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private void seiteDrucken(object sender, PrintPageEventArgs e)
         {
+            // Der Chart wird in der Grösse des Controls in ein Bild gezeichnet und dieses in die
+            // Seitenränder skaliert; Mono verliert Text, der unter einer Skalierung direkt auf die Seite geht.
             Rectangle r = e.MarginBounds;
             float faktor = Math.Min((float)r.Width / chart.Width, (float)r.Height / chart.Height);
-            e.Graphics.TranslateTransform(r.X, r.Y);
-            e.Graphics.ScaleTransform(faktor, faktor);
-            chart.zeichne(e.Graphics);
+            using (Bitmap bild = new Bitmap(chart.Width, chart.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bild))
+                {
+                    g.Clear(chart.BackColor);
+                    chart.zeichne(g);
+                }
+                e.Graphics.DrawImage(bild, r.X, r.Y, chart.Width * faktor, chart.Height * faktor);
+            }
         }
 
         /// <summary>
