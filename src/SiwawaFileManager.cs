@@ -39,11 +39,14 @@ namespace SiWaWa
             // new entry added and the whole list written again, so repeated saves of the same
             // settings produce duplicates.
             List<SimulationsEinstellungen> einstellungen = loadSimulationSettings(filename);
-            // loadSimulationSettings returns null only when the file does not exist; an unreadable
-            // file yields an empty list, and saving then replaces its contents with just the new
-            // entry.
+            // loadSimulationSettings returns null when the file does not exist or cannot be read;
+            // an unreadable file is left as it is, so its stored settings are not overwritten.
             if (einstellungen == null)
             {
+                if (File.Exists(filename))
+                {
+                    return;
+                }
                 einstellungen = new List<SimulationsEinstellungen>();
             }
             einstellungen.Add(einstellung);
@@ -66,15 +69,17 @@ namespace SiWaWa
         {
             try
             {
-                XmlTextWriter xmlTextWriter = new XmlTextWriter(filename, Encoding.UTF8);
-                // The extra types list every property type of SimulationsEinstellungen plus the
-                // runtime type of each stand type from Dokument.getBestandestypen(), so subclasses
-                // stored in Bestandestyp can be serialized; loadSimulationSettings builds the
-                // serializer the same way, and the two lists must stay in step or files written
-                // here will not read back.
-                XmlSerializer serializer = new XmlSerializer(einstellungen.GetType(), getPropertyTypes(typeof(SimulationsEinstellungen)).ToArray());
-                serializer.Serialize(xmlTextWriter, einstellungen);
-                xmlTextWriter.Close();
+                // using schliesst die Datei auch, wenn das Serialisieren fehlschlägt.
+                using (XmlTextWriter xmlTextWriter = new XmlTextWriter(filename, Encoding.UTF8))
+                {
+                    // The extra types list every property type of SimulationsEinstellungen plus the
+                    // runtime type of each stand type from Dokument.getBestandestypen(), so subclasses
+                    // stored in Bestandestyp can be serialized; loadSimulationSettings builds the
+                    // serializer the same way, and the two lists must stay in step or files written
+                    // here will not read back.
+                    XmlSerializer serializer = new XmlSerializer(einstellungen.GetType(), getPropertyTypes(typeof(SimulationsEinstellungen)).ToArray());
+                    serializer.Serialize(xmlTextWriter, einstellungen);
+                }
             }
             catch (Exception e)
             {
@@ -95,22 +100,23 @@ namespace SiWaWa
                 try
                 {
                     XmlSerializer mySerializer = new XmlSerializer(typeof(List<SimulationsEinstellungen>), getPropertyTypes(typeof(SimulationsEinstellungen)).ToArray());
-                    // Wir benötigen einen XmlTextReader fürs Lesen:
-                    XmlTextReader xmlTextReader = new XmlTextReader(filename);
-                    // With no resolver, external entities and DTDs referenced by the file are not
-                    // fetched while reading.
-                    xmlTextReader.XmlResolver = null;
-                    // nun wir deserialisieren das Ganze:
-                    einstellungen = (List<SimulationsEinstellungen>)mySerializer.Deserialize(xmlTextReader);
-                    // Datei wieder schließen:
-                    xmlTextReader.Close();
+                    // Wir benötigen einen XmlTextReader fürs Lesen; using schliesst die Datei auch nach einem Fehler:
+                    using (XmlTextReader xmlTextReader = new XmlTextReader(filename))
+                    {
+                        // With no resolver, external entities and DTDs referenced by the file are not
+                        // fetched while reading.
+                        xmlTextReader.XmlResolver = null;
+                        // nun wir deserialisieren das Ganze:
+                        einstellungen = (List<SimulationsEinstellungen>)mySerializer.Deserialize(xmlTextReader);
+                    }
                 }
                 catch (InvalidOperationException)
                 {
                     MessageBox.Show(Resources.ExceptionLoadSimXmlMsg, Resources.ExceptionLoadXmlTitle);
+                    einstellungen = null;
                 }
-                // After a failed read this is the empty list created above, not null, so callers
-                // cannot tell a bad file from an empty one.
+                // After a failed read this is null, as for a missing file, so callers can tell a
+                // bad file from an empty one.
                 return einstellungen;
             }
             return null;
