@@ -116,19 +116,21 @@ namespace SiWaWa
         #region
         private void showSettings_button_Click(object sender, EventArgs e)
         {
-            // The dialog is kept in a field because deleting rewrites the file it last chose.
-            openFileDialog = new OpenFileDialog();
-            openFileDialog.DefaultExt = "xml";
-            openFileDialog.Filter = "XML-Files|*.xml";
+            // The dialog is kept in the field only once its file is listed, because deleting
+            // rewrites the file whose entries the tree shows.
+            OpenFileDialog dateiDialog = new OpenFileDialog();
+            dateiDialog.DefaultExt = "xml";
+            dateiDialog.Filter = "XML-Files|*.xml";
             // The dialog result is not checked; only the File.Exists test decides whether anything
             // is loaded.
-            openFileDialog.ShowDialog();
+            dateiDialog.ShowDialog();
 
-            if (File.Exists(openFileDialog.FileName))
+            if (File.Exists(dateiDialog.FileName))
             {
-                List<SimulationsEinstellungen> newEinstellungen = SiwawaFileManager.loadSimulationSettings(openFileDialog.FileName);
+                List<SimulationsEinstellungen> newEinstellungen = SiwawaFileManager.loadSimulationSettings(dateiDialog.FileName);
                 if (newEinstellungen != null)
                 {
+                    openFileDialog = dateiDialog;
                     fillNodes(newEinstellungen);
                     // Both buttons stay off until a top-level node is selected in the new tree.
                     loadSettings_button.Enabled = false;
@@ -136,7 +138,7 @@ namespace SiWaWa
                 }
                 else
                 {
-                    MessageBox.Show(Resources.NoSimulationLoadedMsgPart1 + " " + openFileDialog.FileName + " " + Resources.NoSimulationLoadedMsgPart2, Resources.ExceptionTitleWarning);
+                    MessageBox.Show(Resources.NoSimulationLoadedMsgPart1 + " " + dateiDialog.FileName + " " + Resources.NoSimulationLoadedMsgPart2, Resources.ExceptionTitleWarning);
                 }
             }
         }
@@ -202,6 +204,9 @@ namespace SiWaWa
                 einstellungen.RemoveAt(settings_treeView.SelectedNode.Index);
                 SiwawaFileManager.saveSimulationSettings(einstellungen, openFileDialog.FileName);
                 fillNodes(SiwawaFileManager.loadSimulationSettings(openFileDialog.FileName));
+                // The rebuilt tree has no selection, so both buttons stay off until one is made.
+                loadSettings_button.Enabled = false;
+                deleteSetting_button.Enabled = false;
             }
             catch
             {

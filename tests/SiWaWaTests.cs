@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -298,12 +299,21 @@ namespace SiWaWa.Tests
                 e.Titel = titel;
                 SiwawaFileManager.saveSimulationSettings(e, datei);
             }
-            // wie loadSettingsForm: aus der Liste entfernen und die ganze Datei neu schreiben
-            List<SimulationsEinstellungen> liste = SiwawaFileManager.loadSimulationSettings(datei);
-            liste.RemoveAt(1);
-            SiwawaFileManager.saveSimulationSettings(liste, datei);
+            // im loadSettingsForm, mit der Datei, die sonst der Öffnen-Dialog liefert
+            using (loadSettingsForm dialog = new loadSettingsForm(null))
+            {
+                dialog.Show();
+                typeof(loadSettingsForm).GetField("openFileDialog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, new OpenFileDialog { FileName = datei });
+                typeof(loadSettingsForm).GetMethod("fillNodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { SiwawaFileManager.loadSimulationSettings(datei) });
+                TreeView baum = (TreeView)dialog.Controls["settings_treeView"];
+                baum.SelectedNode = baum.Nodes[1];
+                ((Button)dialog.Controls["deleteSetting_button"]).PerformClick();
 
-            Assert.Equal(new[] { "A", "C" }, SiwawaFileManager.loadSimulationSettings(datei).Select(e => e.Titel));
+                Assert.Equal(new[] { "A", "C" }, SiwawaFileManager.loadSimulationSettings(datei).Select(e => e.Titel));
+                Assert.Equal(2, baum.Nodes.Count);
+                // der neu aufgebaute Baum hat keine Auswahl: Laden bleibt aus, bis eine getroffen ist
+                Assert.False(dialog.Controls["loadSettings_button"].Enabled);
+            }
             Assert.Null(SiwawaFileManager.loadSimulationSettings(datei + ".fehlt"));
         }
 
