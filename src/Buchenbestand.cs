@@ -168,10 +168,8 @@ namespace SiWaWa
 
         protected override double berechneHdom(int bonitaet, int aktuellesAlterDesBestandes)
         {
-            // This reads the Bonitaet property, not the bonitaet parameter, so the array built by
-            // berechneHdomArray ignores the site index passed in.
-            double B = 11.37614 - 0.557778 * Bonitaet + 0.0088626 * Math.Pow(Bonitaet, 2);
-            double C = 0.111925 - 0.0023558 * Bonitaet + 0.0000340363 * Math.Pow(Bonitaet, 2);
+            double B = 11.37614 - 0.557778 * bonitaet + 0.0088626 * Math.Pow(bonitaet, 2);
+            double C = 0.111925 - 0.0023558 * bonitaet + 0.0000340363 * Math.Pow(bonitaet, 2);
             double mittlereOberhoehenkurvenExponent = 1.600000;
             double hdom = Math.Pow((aktuellesAlterDesBestandes / (B + C * aktuellesAlterDesBestandes)), mittlereOberhoehenkurvenExponent);
             return hdom;

@@ -220,9 +220,9 @@ namespace SiWaWa
 
         protected override double berechneDG_cm()
         {
-            // Can come out negative at low site index or high age; callers that take the log of
-            // DG_cm would then get NaN.
-            double dg = -18.8121 - 0.3779852 * AlterSim + 0.7685452 * Bonitaet;
+            // Grows with age, as the age models above do. It can come out negative at low site
+            // index and young age; callers that take the log of DG_cm would then get NaN.
+            double dg = -18.8121 + 0.3779852 * AlterSim + 0.7685452 * Bonitaet;
             return dg;
         }
 

@@ -31,19 +31,20 @@ namespace SiWaWa
         /// <returns>specific tree number obtained from calculations</returns>
         public override STZ_Generierung berechneSTZverteilung(double grundflaeche, int stammzahl, double ertragsniveau)
         {
-            // The basal area and tree number passed in are used here, not the stand's own DG_cm.
+            // The basal area, tree number and yield level passed in are used here, not the stand's own
+            // DG_cm and Ertragsniveau.
             double dg_cm = Kennzahlen.dg_cm(grundflaeche, stammzahl);
             berechneGmax(dg_cm, ertragsniveau);
             // The first segment of the tree-number distribution, from dg, basal area, site class
             // and yield level.
-            double stz_erstes_Segment = 7.136319 + 0.6350255 * dg_cm - 0.0394297 * grundflaeche - 0.174577 * Bonitaet - 4.257342 * Ertragsniveau;
+            double stz_erstes_Segment = 7.136319 + 0.6350255 * dg_cm - 0.0394297 * grundflaeche - 0.174577 * Bonitaet - 4.257342 * ertragsniveau;
             // The second segment is stored as the difference from the first, so the first plus the
             // second gives the full value used in b.
-            double stz_zweites_Segment = -4.128949 + 1.061075 * dg_cm + 0.476032 * Math.Sqrt(grundflaeche) + 0.072005 * Bonitaet + 1.130734 * Ertragsniveau - stz_erstes_Segment;
+            double stz_zweites_Segment = -4.128949 + 1.061075 * dg_cm + 0.476032 * Math.Sqrt(grundflaeche) + 0.072005 * Bonitaet + 1.130734 * ertragsniveau - stz_erstes_Segment;
 
             // The divisor can reach zero for some input combinations, which makes b infinite or
             // NaN.
-            double b = (stz_erstes_Segment + stz_zweites_Segment) / (1.847968 + 0.349099 * dg_cm + 0.743764 * Math.Sqrt(grundflaeche) - 0.105528 * Bonitaet - 2.811082 * Ertragsniveau);
+            double b = (stz_erstes_Segment + stz_zweites_Segment) / (1.847968 + 0.349099 * dg_cm + 0.743764 * Math.Sqrt(grundflaeche) - 0.105528 * Bonitaet - 2.811082 * ertragsniveau);
             return new STZ_Generierung(stz_erstes_Segment, stz_zweites_Segment, b, grundflaeche);
         }
 
@@ -200,13 +201,12 @@ namespace SiWaWa
         protected override double berechneHdom(int bonitaet, int aktuellesAlterDesBestandes)
         {
             
-            double r1 = 6.175204 - 0.048682 * Bonitaet - 0.00126453 * Math.Pow(Bonitaet, 2);
-            double r2 = 0.33392043 - 0.01151621 * Bonitaet + 0.000187107 * Math.Pow(Bonitaet, 2);
+            double r1 = 6.175204 - 0.048682 * bonitaet - 0.00126453 * Math.Pow(bonitaet, 2);
+            double r2 = 0.33392043 - 0.01151621 * bonitaet + 0.000187107 * Math.Pow(bonitaet, 2);
             double PG = 2.3;
 
-            // Inverse of berechneBonitaet: hdom = (age / (r1 + r2 * age))^2.3. Both r1 and r2 are
-            // read from the Bonitaet property, so the bonitaet parameter does not enter the
-            // result.
+            // Inverse of berechneBonitaet: hdom = (age / (r1 + r2 * age))^2.3, with r1 and r2 from
+            // the site class passed in.
             return  Math.Pow((aktuellesAlterDesBestandes / (r1 + r2 * aktuellesAlterDesBestandes)), PG);
         }
 

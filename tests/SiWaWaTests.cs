@@ -57,6 +57,9 @@ namespace SiWaWa.Tests
                 Assert.True(b.getHdomSim() > 0, typ.Bezeichnung);
                 Assert.Equal(b.Stammzahl, b.getStammzahl(Baum.Baumzustand.lebendig));
             }
+            // die Verteilung folgt dem übergebenen Ertragsniveau, nicht dem des Bestandes
+            Assert.Equal(new Fichtenbestand(25, 0.8, 1).berechneSTZverteilung(23.19, 1641, 0.8).N_pro_bhd_klasse,
+                         new Fichtenbestand(25, 1.0, 1).berechneSTZverteilung(23.19, 1641, 0.8).N_pro_bhd_klasse);
         }
 
         [Fact]
