@@ -150,10 +150,12 @@ namespace SiWaWa
         {
             try
             {
-                // Conversion errors are reported inside getSimulationsEinstellungen and not
-                // rethrown, so the run goes on with whatever values are stored in
-                // simulationsEinstellungen.
-                this.getSimulationsEinstellungen();
+                // Conversion errors are reported inside getSimulationsEinstellungen; the run then
+                // does not start with a mix of new and old values.
+                if (!this.getSimulationsEinstellungen())
+                {
+                    return;
+                }
                 
 
                 Bestand b = BestandesGenerator.generiereBestand(simulationsEinstellungen.Bestandestyp,
@@ -258,10 +260,10 @@ namespace SiWaWa
         #region SimEinstellungen
         /// <summary>
         /// Copies the control values into simulationsEinstellungen in the order shown. If one
-        /// conversion fails, a message is shown and the method returns normally: fields assigned
+        /// conversion fails, a message is shown and the method returns false: fields assigned
         /// before it keep their new values and later fields keep their old ones.
         /// </summary>
-        private void getSimulationsEinstellungen()
+        private bool getSimulationsEinstellungen()
         {
             try
             {
@@ -279,6 +281,7 @@ namespace SiWaWa
                 // Combo items were added in the same order as Dokument.getBestandestypen(), so the
                 // selected index also indexes that list.
                 simulationsEinstellungen.Bestandestyp       = Dokument.getBestandestypen()[bestandstypen_ComboBox.SelectedIndex];
+                return true;
 
 
                 
@@ -287,17 +290,17 @@ namespace SiWaWa
             catch (OverflowException ovEx)
             {
                 MessageBox.Show(ovEx.Message, Properties.Resources.ExceptionConvertTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             catch (FormatException)
             {
                 MessageBox.Show(Properties.Resources.ExceptionConvertMsg, Properties.Resources.ExceptionConvertTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             catch (ArgumentOutOfRangeException argEx)
             {
                 MessageBox.Show(argEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
         }
         #endregion
@@ -763,7 +766,11 @@ namespace SiWaWa
         {
             if (this.simulation != null)
             {
-                this.progressBar.CreateGraphics().DrawString(Properties.Resources.SimulationNotUpdated, new Font("Arial", 8.25f, FontStyle.Bold), Brushes.Red, new PointF(5, (progressBar.Height / 2) - 7));
+                using (Graphics g = this.progressBar.CreateGraphics())
+                using (Font font = new Font("Arial", 8.25f, FontStyle.Bold))
+                {
+                    g.DrawString(Properties.Resources.SimulationNotUpdated, font, Brushes.Red, new PointF(5, (progressBar.Height / 2) - 7));
+                }
             }
             
            
@@ -1796,7 +1803,10 @@ namespace SiWaWa
             Rectangle rec = panel.ClientRectangle;
             rec.Width -= 1;
             rec.Height -= 1;
-                e.Graphics.DrawRectangle(new Pen(Color.FromArgb(150, 100, 100, 100)), rec);
+            using (Pen pen = new Pen(Color.FromArgb(150, 100, 100, 100)))
+            {
+                e.Graphics.DrawRectangle(pen, rec);
+            }
         
         }
         #region PanelLayout
@@ -1947,7 +1957,11 @@ namespace SiWaWa
             try
             {
                 ColorDialog cDialog = new ColorDialog();
-                cDialog.ShowDialog();
+                // Abbrechen lässt die Farbe der Serie unverändert.
+                if (cDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 
                 this.currentChartObject.Series[this.currentSeriesName].Color = cDialog.Color;
 
