@@ -69,7 +69,7 @@ namespace SiWaWa
         {
             try
             {
-                // using schliesst die Datei auch, wenn das Serialisieren fehlschlägt.
+                // using schließt die Datei auch, wenn das Serialisieren fehlschlägt.
                 using (XmlTextWriter xmlTextWriter = new XmlTextWriter(filename, Encoding.UTF8))
                 {
                     // The extra types list every property type of SimulationsEinstellungen plus the
@@ -100,7 +100,7 @@ namespace SiWaWa
                 try
                 {
                     XmlSerializer mySerializer = new XmlSerializer(typeof(List<SimulationsEinstellungen>), getPropertyTypes(typeof(SimulationsEinstellungen)).ToArray());
-                    // Wir benötigen einen XmlTextReader fürs Lesen; using schliesst die Datei auch nach einem Fehler:
+                    // Wir benötigen einen XmlTextReader fürs Lesen; using schließt die Datei auch nach einem Fehler:
                     using (XmlTextReader xmlTextReader = new XmlTextReader(filename))
                     {
                         // With no resolver, external entities and DTDs referenced by the file are not
