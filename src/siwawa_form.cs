@@ -1323,12 +1323,15 @@ namespace SiWaWa
         #region SimulationsEinstellungenSaveAndLoad
     
         /// <summary>
-        /// Controls are read into the settings before they are saved.
+        /// Controls are read into the settings before they are saved; after a conversion error
+        /// nothing is saved.
         /// </summary>
         private void simulationSpeichernToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            getSimulationsEinstellungen();
-            new saveSettingsForm(simulationsEinstellungen).Show();
+            if (getSimulationsEinstellungen())
+            {
+                new saveSettingsForm(simulationsEinstellungen).Show();
+            }
            
         }
 
@@ -1988,8 +1991,10 @@ namespace SiWaWa
         private void problemMeldenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Controls are read into the settings first, so the current inputs are sent.
-            this.getSimulationsEinstellungen();
-            new sendSimulationSettingsAsEmail(simulationsEinstellungen).Show();
+            if (this.getSimulationsEinstellungen())
+            {
+                new sendSimulationSettingsAsEmail(simulationsEinstellungen).Show();
+            }
         }
 
         private void aktuelleEntwicklungsgrafikToolStripMenuItem_Click(object sender, EventArgs e)
