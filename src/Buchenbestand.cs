@@ -64,7 +64,7 @@ namespace SiWaWa
         /// <returns></returns>
         public override double berechneBonitaet(double hdom, int alter)
         {
-            double a1 = 1.0 / alter;    // Task 2.15.3.4
+            double a1 = 1.0 / alter;
 
             // a, b, c sind im Excel von a1 abhängig gemacht, desshalb wurden hier auslagerungsvariablen gewählt.
             double a = 0.0023558 + 0.5578 * a1;
@@ -195,7 +195,6 @@ namespace SiWaWa
 
         protected override int berechneAlterMitDg()
         {
-            // Task 2.15.5.0.08
             try
             {
                 int alter = Convert.ToInt32(Math.Round(96.1932 + 2.584022 * this.DG_cm - 3.974 * this.Bonitaet));

@@ -148,7 +148,7 @@ namespace SiWaWa
             // ddom is given in metres and is converted to centimetres so it matches bhd_cm in the
             // log terms.
             double dg100 = ddom * 100;
-            double B = 3.080915 + 0.89012217 * Math.Log(dg_cm); // Task 2.15.2.1.22 3.08091 -> 3.080915
+            double B = 3.080915 + 0.89012217 * Math.Log(dg_cm); //Formel 2.15.2.1.22
             double A = hdom - B * Math.Log(dg100);
             // Log-linear height curve pinned so that a tree with diameter dg100 gets exactly hdom.
             double Hi = A + B * Math.Log(bhd_cm);
