@@ -1,8 +1,4 @@
 using System;
-using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using Tag_word = System.Windows.Forms.DataVisualization.Charting;
-using Outlook = Microsoft.Office.Interop.Outlook;
 
 
 namespace SiWaWa
@@ -60,12 +56,11 @@ namespace SiWaWa
             // sides to 1/2.3 (10/23) and substituting r1 and r2 gives a quadratic in the site
             // class. Its coefficients are the ones repeated here. A negative discriminant gives
             // NaN, and an age of zero gives infinite terms.
-            double root_tmp = Math.Pow((0.01151621 + 0.048682/alter), 2) - 4 * (0.000187107 - 0.00126453 / alter) * (-1 / Math.Pow(hdom, 10.0 / 23) + 0.33392043 + 6.175204 / alter);
+            double diskriminante = Math.Pow((0.01151621 + 0.048682/alter), 2) - 4 * (0.000187107 - 0.00126453 / alter) * (-1 / Math.Pow(hdom, 10.0 / 23) + 0.33392043 + 6.175204 / alter);
             // Takes the minus root of the quadratic. The denominator is 2 * (0.000187107 -
             // 0.00126453 / alter), which is zero near an age of 6.76 and flips sign below that
             // age.
-            double b = ((0.01151621 + 0.048682 / alter) - Math.Sqrt(root_tmp)) / (2 * (0.000187107 - 0.00126453 / alter));
-            return b;
+            return ((0.01151621 + 0.048682 / alter) - Math.Sqrt(diskriminante)) / (2 * (0.000187107 - 0.00126453 / alter));
         }
 
         /// <summary>
@@ -84,43 +79,41 @@ namespace SiWaWa
             double k1 = -k3 / (Math.Pow(2.644864 + 0.645716 * Grundflaeche + 0.171395 * Gmax + 0.317096 * DRO * DG_cm, k2));
     
 
-            foreach (Baum temp in Baeume)
+            foreach (Baum baum in Baeume)
             {
                 // Only living trees grow. Dead or removed trees keep their diameter.
-                if (temp.IstLebendig())
-                    temp.WachseInDieBreite(k3, k1, k2);
+                if (baum.IstLebendig())
+                    baum.WachseInDieBreite(k3, k1, k2);
             }
         }
 
         /// <summary>
-        /// Beginning of an intervention on spruce stands. For each <see cref="Eingriff.Eingriffstypen"/>, different values for volumes and their deviations are calculated to obtain new values of the expected and arisen amount of wood.
+        /// Beginning of an intervention on spruce stands. For each <see cref="Eingriff.Eingriffstypen"/>, the parameters of the removal distribution and the tree-number correction are calculated.
         /// </summary>
         /// <param name="eingriffstyp">type of the intervention <see cref="Eingriff.Eingriffstypen"/></param>
-        /// <param name="zaehler_x">deviation between calculated and expected thinning volume for a stand</param>
-        /// <param name="zaehler_y">deviation between actual and calculated the thinning volume for a stand</param>
-        /// <param name="zaehler_z">deviation between actual and expected thinning volume for a stand</param>
+        /// <param name="bhdMinimumZiel">lower diameter bound of the removal</param>
+        /// <param name="bhdMaximumZiel">width of the removal above that bound</param>
+        /// <param name="zielstaerkebereich">shape of the removal distribution</param>
         /// <param name="nKorrektur">correction of the tree number</param>
-        protected override void eingriff_spez(Eingriff.Eingriffstypen eingriffstyp, ref double zaehler_x, ref double zaehler_y, ref double zaehler_z, ref double nKorrektur)
+        protected override void eingriff_spez(Eingriff.Eingriffstypen eingriffstyp, ref double bhdMinimumZiel, ref double bhdMaximumZiel, ref double zielstaerkebereich, ref double nKorrektur)
         {
-            double bhdd = getBhdMin(Baum.Baumzustand.lebendig);
-
             // For any other intervention type, all four ref values keep what the caller passed in.
             switch (eingriffstyp)
             {
                 case Eingriff.Eingriffstypen.KlassischeHochdurchforstung:
-                    // In both thinning types, y is stored as the difference from x, and z divides
-                    // their sum by a third linear term in DG_cm.
-                    zaehler_x = -0.138317 + 0.454197 * DG_cm;
-                    zaehler_y = 0.829578 + 0.779491 * DG_cm - zaehler_x;
-                    zaehler_z = (zaehler_x + zaehler_y) / (-0.615953 + 0.512431 * DG_cm);
+                    // In both thinning types, the maximum is stored as the width above the minimum,
+                    // and the shape divides their sum by a third linear term in DG_cm.
+                    bhdMinimumZiel = -0.138317 + 0.454197 * DG_cm;
+                    bhdMaximumZiel = 0.829578 + 0.779491 * DG_cm - bhdMinimumZiel;
+                    zielstaerkebereich = (bhdMinimumZiel + bhdMaximumZiel) / (-0.615953 + 0.512431 * DG_cm);
                     // Here the correction falls with DG_cm^-2. For example, DG_cm = 30 gives
                     // 9.33097 + 132633 / 900 ≈ 156.7.
                     nKorrektur = 9.33097 + 132633 * Math.Pow(DG_cm, -2);
                     break;
                 case Eingriff.Eingriffstypen.SituativeHochdurchforstung:
-                    zaehler_x = -1.444352 + 0.799268 * DG_cm;
-                    zaehler_y = -0.660806 + 1.270787 * DG_cm - zaehler_x;
-                    zaehler_z = (zaehler_x + zaehler_y) / (0.271848 + 0.593130 * DG_cm);
+                    bhdMinimumZiel = -1.444352 + 0.799268 * DG_cm;
+                    bhdMaximumZiel = -0.660806 + 1.270787 * DG_cm - bhdMinimumZiel;
+                    zielstaerkebereich = (bhdMinimumZiel + bhdMaximumZiel) / (0.271848 + 0.593130 * DG_cm);
                     // Here it falls with DG_cm^-0.5. For example, DG_cm = 25 gives -277.995 +
                     // 2244.58 / 5 ≈ 170.9. Larger DG_cm gives a negative correction.
                     nKorrektur = -277.995 + 2244.58 * Math.Pow(DG_cm, -0.5);
@@ -271,8 +264,7 @@ namespace SiWaWa
 
             // For example, AlterSim = 100 gives about 22.95 + 0.682 * Bonitaet. Young stands or
             // low site classes can give a negative value.
-            double dg_tmp = -37.5977 + 4.809446 * Math.Pow(AlterSim, 0.55) + 0.6821145 * Bonitaet;
-            return dg_tmp;
+            return -37.5977 + 4.809446 * Math.Pow(AlterSim, 0.55) + 0.6821145 * Bonitaet;
 
         }
 
@@ -285,8 +277,7 @@ namespace SiWaWa
             // (DG_cm / 200)^2 * PI equals PI / 4 * (DG_cm / 100)^2, the basal area in m² of a tree
             // with diameter DG_cm. It is the same term that berechneErtragsniveau writes in the
             // second form.
-            double gmax_temp = Math.Exp(Math.Log(DG_cm) * 0.647461 - 0.380165 * Math.Pow(Math.Log(DG_cm), 2)) * 8221.33 * (Math.Pow(DG_cm / 200, 2) * Math.PI) * Ertragsniveau;
-            return gmax_temp;
+            return Math.Exp(Math.Log(DG_cm) * 0.647461 - 0.380165 * Math.Pow(Math.Log(DG_cm), 2)) * 8221.33 * (Math.Pow(DG_cm / 200, 2) * Math.PI) * Ertragsniveau;
         }
 
         /// <summary>
@@ -299,8 +290,7 @@ namespace SiWaWa
         {
             // Same formula as berechneGmax(), but driven by the arguments instead of DG_cm and
             // Ertragsniveau.
-            double gmax_temp = Math.Exp(Math.Log(dg_cm) * 0.647461 - 0.380165 * Math.Pow(Math.Log(dg_cm), 2)) * 8221.33 * (Math.Pow(dg_cm / 200, 2) * Math.PI) * ertragsniveau;
-            return gmax_temp;
+            return Math.Exp(Math.Log(dg_cm) * 0.647461 - 0.380165 * Math.Pow(Math.Log(dg_cm), 2)) * 8221.33 * (Math.Pow(dg_cm / 200, 2) * Math.PI) * ertragsniveau;
         }
 
         /// <summary>
@@ -331,10 +321,10 @@ namespace SiWaWa
             // against that curve.
             double ac = Math.Exp(0.647461*Math.Log(DG_cm) - 0.380165*Math.Pow(Math.Log(DG_cm),2))*8221.33 * Math.Pow(DG_cm/100, 2) * Math.PI / 4;
 
-            double tmp = Grundflaeche / ac;
+            double brelBest = Grundflaeche / ac;
             // A correction term that grows as basal area falls relative to ac, and as DG_cm moves
             // away from 20.
-            double ds = -8.199558 + (11.9895 * Math.Pow(tmp, -2) + 0.003572 * Math.Pow(20 - DG_cm, 2));
+            double ds = -8.199558 + (11.9895 * Math.Pow(brelBest, -2) + 0.003572 * Math.Pow(20 - DG_cm, 2));
 
             // Clamping keeps the yield level from falling below Grundflaeche / ac.
             if (ds < 0)
@@ -354,13 +344,13 @@ namespace SiWaWa
 
              // Index 0 stays 0, so the array holds dominant heights for ages 1 to 299 at the index
              // equal to the age.
-             double[] f = new double[300];
+             double[] hDomArray = new double[300];
 
-             for (int j = 1; j < f.Length; j++)
+             for (int j = 1; j < hDomArray.Length; j++)
              {
-                 f[j] = berechneHdom(bonitaet, j);
+                 hDomArray[j] = berechneHdom(bonitaet, j);
              }
-            return f;
+            return hDomArray;
 
             
         }
