@@ -44,7 +44,6 @@ namespace SiWaWa
         public override STZ_Generierung berechneSTZverteilung(double grundflaeche, int stammzahl, double ertragsniveau)
         {
             double dg = Kennzahlen.dg_cm(grundflaeche, stammzahl);
-            double gmax = this.berechneGmax(dg, ertragsniveau);
 
             double bhdMin = -1.873768 + 0.795976 * dg - 0.142745 * grundflaeche;
             double bhdMax = 0.89554 + 1.027233 * dg + 0.065153 * grundflaeche - bhdMin;
@@ -52,8 +51,7 @@ namespace SiWaWa
             // linear term in dg.
             double standardabweichung = (bhdMin + bhdMax) / (0.0982319 + 0.45849 * dg);
 
-            STZ_Generierung stze = new STZ_Generierung(bhdMin, bhdMax, standardabweichung, grundflaeche);
-            return stze;
+            return new STZ_Generierung(bhdMin, bhdMax, standardabweichung, grundflaeche);
         }
 
         /// <summary>
@@ -100,11 +98,11 @@ namespace SiWaWa
         {
             // Uses the smallest living diameter, so it must be called while the stand has at least
             // one living tree.
-            double BHD6 = this.getBhdMin(Baum.Baumzustand.lebendig);
+            double bhdMin = this.getBhdMin(Baum.Baumzustand.lebendig);
             switch (eingriffstyp)
             {
                 case Eingriff.Eingriffstypen.KlassischeHochdurchforstung:
-                    bhdMinimumZiel = -0.269318 + 0.951277 * BHD6; // Y = Esche & Buche
+                    bhdMinimumZiel = -0.269318 + 0.951277 * bhdMin; // Y = Esche & Buche
                     bhdMaximumZiel = -2.507774 + 1.032361 * this.DG_cm - bhdMinimumZiel; // B = Buche
 
                     zielstaerkebereich = 2; // C //In der Diss: >=C
@@ -113,7 +111,7 @@ namespace SiWaWa
 
                 case Eingriff.Eingriffstypen.SituativeHochdurchforstung:
 
-                    bhdMinimumZiel = 8.5 + 0.7 * BHD6; // Y
+                    bhdMinimumZiel = 8.5 + 0.7 * bhdMin; // Y
 
                     bhdMaximumZiel = 10.27223 + 0.39289 * this.BHD_max - bhdMinimumZiel; // B
 
@@ -255,10 +253,7 @@ namespace SiWaWa
             {
                 DMin = 0;
             }
-            double GMin = DMin;
-
-            double Ertragsniveau = (GMin + this.Grundflaeche) / nenner;
-            return Ertragsniveau;
+            return (DMin + this.Grundflaeche) / nenner;
         }
 
         protected override double[] berechneHdomArray(int bonitaet)
@@ -299,8 +294,7 @@ namespace SiWaWa
             else if (z_baumanteil < 0.5)
                 dmin = z_baumanteil * 1.5 * sdBHD_experiment + sdBHD_experiment;
 
-            STZ_Generierung STZE = new STZ_Generierung(dmin, dmax, sd, this.Grundflaeche);
-            return STZE;
+            return new STZ_Generierung(dmin, dmax, sd, this.Grundflaeche);
         }
     }
 }

@@ -56,8 +56,7 @@ namespace SiWaWa
             // 0.635773 = 3.018536.
             double standardabweichung = 3.654309 - 0.635773 * relative_bestockung;
 
-            STZ_Generierung generierung = new STZ_Generierung(bhd_min, bhd_max_experiment_esche, standardabweichung, grundflaeche);
-            return generierung;
+            return new STZ_Generierung(bhd_min, bhd_max_experiment_esche, standardabweichung, grundflaeche);
         }
 
         /// <summary>
@@ -304,13 +303,12 @@ namespace SiWaWa
             // 0 <= e < 0.5 --> etwas ausdünnen, e < 0 --> BHDs erhöhen, sonst normal.
             // e < 0
             if (z_baumanteil < 0)
-                dmin = 1.162651 - 0.02922 * DG_cm + 0.016683 * Math.Pow(DG_cm, 2);
+                dmin = sdBHD_experiment;
             //0 <= e < 0.5
             else if (z_baumanteil < 0.5)
                 dmin = z_baumanteil * 1.5 * sdBHD_experiment + sdBHD_experiment;
 
-            STZ_Generierung STZE = new STZ_Generierung(dmin, dmax, sd, this.Grundflaeche);
-            return STZE;
+            return new STZ_Generierung(dmin, dmax, sd, this.Grundflaeche);
         }
 
 
