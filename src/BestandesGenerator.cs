@@ -40,7 +40,7 @@ namespace SiWaWa
                 for (int j = 0; j < stze.N_pro_bhd_klasse[i]; j++)
                 {
                     // generiert die liste für den nächsten Bereich
-                    double schritt = 1 / (double)stze.N_pro_bhd_klasse[i];
+                    double schritt = 1 / stze.N_pro_bhd_klasse[i];
 
                     // wir fügen dem bestand einen neuen baum hinzu
                     erzeugterBestand.Baeume.Add((Baum)Activator.CreateInstance(erzeugterBestand.Baumart.GetType()));

@@ -18,7 +18,7 @@ namespace SiWaWa
 
             // Circle diameter from the mean basal area per tree; for example G=30 m² and N=600
             // give about 25.2 cm.
-            return (double)(Math.Sqrt(((G) / ((double)N)) / (Math.PI)) * 2 * 100);
+            return Math.Sqrt(G / N / Math.PI) * 2 * 100;
         }
     }
 }
