@@ -14,9 +14,6 @@ namespace SiWaWa
 
         public STZ_Generierung(double weibull_a, double weibull_b, double weibull_c, double G)
         {
-            double a = weibull_a;
-            double b = weibull_b;
-            double c = weibull_c;
             N_pro_bhd_klasse = new List<double>();
             G_PRZ_pro_bhd_klasse = new List<double>();
 
@@ -27,7 +24,7 @@ namespace SiWaWa
             // again, so leading empty classes below a are kept.
             while (!nGroesserNull || !stop)
             {
-                G_PRZ_pro_bhd_klasse.Add(weibull_gi(i, a, b, c));
+                G_PRZ_pro_bhd_klasse.Add(weibull_gi(i, weibull_a, weibull_b, weibull_c));
                 N_pro_bhd_klasse.Add(weibull_ni(G_PRZ_pro_bhd_klasse[i], G, i));
                 if (!nGroesserNull && N_pro_bhd_klasse[i] != 0)
                 {
@@ -74,8 +71,7 @@ namespace SiWaWa
         /// </summary>
         public static double berechneWeibull(double x, double a, double b, double c)
         {
-            double result = c / b * Math.Pow((x - a) / b, c - 1) * Math.Exp(-Math.Pow((x - a) / b, c));
-            return result;
+            return c / b * Math.Pow((x - a) / b, c - 1) * Math.Exp(-Math.Pow((x - a) / b, c));
         }
 
       
