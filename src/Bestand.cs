@@ -83,11 +83,10 @@ namespace SiWaWa
         {
             // Only direct subclasses are listed, because BaseType is compared exactly.
             Type bestandestyp = typeof(Bestand);
-            var result = Assembly.GetAssembly(typeof(Bestand))
+            return Assembly.GetAssembly(typeof(Bestand))
                                     .GetTypes()
                                     .Where(t => t.BaseType == bestandestyp)
                                     .ToList();
-            return result;
         }
 
         public void wachse()
@@ -393,10 +392,10 @@ namespace SiWaWa
 
         public int getStammzahl(Baum.Baumzustand baum_zustand)
         {
-            var lebendigeBaeume = from baum in this.Baeume
-                                  where baum.Zustand == baum_zustand
-                                  select baum;
-            return lebendigeBaeume.Count<Baum>();
+            var baeume = from baum in this.Baeume
+                         where baum.Zustand == baum_zustand
+                         select baum;
+            return baeume.Count<Baum>();
         }
 
         public List<XY_Values> getStammzahl(Baum.Baumzustand baum_zustand, int bhdKlassenGroesse)
@@ -412,59 +411,47 @@ namespace SiWaWa
 
         public List<Baum> getBaeume(Baum.Baumzustand baum_zustand)
         {
-            var qryLebendigeBaeume = from baum in this.Baeume
-                                     where baum.Zustand == baum_zustand
-                                     select baum;
-            List<Baum> lebendigeBaeume = qryLebendigeBaeume.ToList<Baum>();
-
-            return lebendigeBaeume;
+            var qryBaeume = from baum in this.Baeume
+                            where baum.Zustand == baum_zustand
+                            select baum;
+            return qryBaeume.ToList<Baum>();
         }
 
         public List<Baum> getBaeume(Baum.Baumzustand baum_zustand, double bhdMin, double bhdMax)
         {
-            var qryLebendigeBaeume = from baum in this.Baeume
-                                     where baum.Zustand == baum_zustand && baum.Bhd_cm >= bhdMin && baum.Bhd_cm < bhdMax
-                                     select baum;
-            List<Baum> lebendigeBaeume = qryLebendigeBaeume.ToList<Baum>();
-
-            return lebendigeBaeume;
+            var qryBaeume = from baum in this.Baeume
+                            where baum.Zustand == baum_zustand && baum.Bhd_cm >= bhdMin && baum.Bhd_cm < bhdMax
+                            select baum;
+            return qryBaeume.ToList<Baum>();
         }
 
         public List<Baum> getBaeume(Baum.Baumzustand baum_zustand, Baum.Baumzustand baum_zustand2, double bhdMin, double bhdMax)
         {
-            var qryLebendigeBaeume = from baum in this.Baeume
-                                     where (baum.Zustand == baum_zustand || baum.Zustand == baum_zustand2) && baum.Bhd_cm >= bhdMin && baum.Bhd_cm < bhdMax
-                                     select baum;
-            List<Baum> lebendigeBaeume = qryLebendigeBaeume.ToList<Baum>();
-
-            return lebendigeBaeume;
+            var qryBaeume = from baum in this.Baeume
+                            where (baum.Zustand == baum_zustand || baum.Zustand == baum_zustand2) && baum.Bhd_cm >= bhdMin && baum.Bhd_cm < bhdMax
+                            select baum;
+            return qryBaeume.ToList<Baum>();
         }
 
         public List<Baum> getBaeume(double bhdMin, double bhdMax)
         {
-            var qryLebendigeBaeume = from baum in this.Baeume
-                                     where baum.Bhd_cm >= bhdMin && baum.Bhd_cm < bhdMax
-                                     select baum;
-            List<Baum> lebendigeBaeume = qryLebendigeBaeume.ToList<Baum>();
-
-            return lebendigeBaeume;
+            var qryBaeume = from baum in this.Baeume
+                            where baum.Bhd_cm >= bhdMin && baum.Bhd_cm < bhdMax
+                            select baum;
+            return qryBaeume.ToList<Baum>();
         }
 
         public double getGrundflaeche()
         {
-            var grundflaeche = (from baum in this.Baeume
-                                select baum.Grundflaeche).Sum();
-
-            return grundflaeche;
+            return (from baum in this.Baeume
+                    select baum.Grundflaeche).Sum();
         }
 
         public double getGrundflaeche(Baum.Baumzustand baum_zustand)
         {
-            var grundflaeche = (from baum in this.Baeume
-                                where baum.Zustand == baum_zustand
-                                select baum.Grundflaeche).Sum();
-
-            return grundflaeche;
+            return (from baum in this.Baeume
+                    where baum.Zustand == baum_zustand
+                    select baum.Grundflaeche).Sum();
         }
 
         public List<XY_Values> getGrundflaeche(Baum.Baumzustand baum_zustand, int bhdKlassenGroesse)
@@ -522,22 +509,18 @@ namespace SiWaWa
 
         public double getVolumen(Baum.Baumzustand baum_zustand)
         {
-            var result = (from baum in this.Baeume
-                          where baum.Zustand == baum_zustand
-                          select baum.VolumenS0_m3).Sum();
-
-            return result;
+            return (from baum in this.Baeume
+                    where baum.Zustand == baum_zustand
+                    select baum.VolumenS0_m3).Sum();
         }
 
         public double getBhdMax(Baum.Baumzustand baum_zustand)
         {
             try
             {
-                var result = (from baum in
-                                  (from baum in this.Baeume where baum.Zustand == baum_zustand select baum)
-                              select baum.Bhd_cm).Max();
-
-                return result;
+                return (from baum in
+                            (from baum in this.Baeume where baum.Zustand == baum_zustand select baum)
+                        select baum.Bhd_cm).Max();
             }
             catch
             {
@@ -549,11 +532,9 @@ namespace SiWaWa
         {
             try
             {
-                var result = (from baum in
-                                  (from baum in this.Baeume where baum.Zustand == baum_zustand select baum)
-                              select baum.Bhd_cm).Min();
-
-                return result;
+                return (from baum in
+                            (from baum in this.Baeume where baum.Zustand == baum_zustand select baum)
+                        select baum.Bhd_cm).Min();
             }
             catch
             {
@@ -585,19 +566,19 @@ namespace SiWaWa
 
         public List<XY_Values> getZBaeume(Baum.Baumzustand baum_zustand, int bhdKlassenGroesse)
         {
-            STZ_Generierung ret = berechneZBaeume();
-            List<XY_Values> temp = new List<XY_Values>();
-            for (int i = 0; i < ret.N_pro_bhd_klasse.Count; i++)
+            STZ_Generierung zBaeume = berechneZBaeume();
+            List<XY_Values> klassen = new List<XY_Values>();
+            for (int i = 0; i < zBaeume.N_pro_bhd_klasse.Count; i++)
             {
                 // Each class count from the model is scaled by 0.25, the same factor as the
                 // density in eingriffModell, and X is the list index, used as the class.
-                temp.Add(new XY_Values(i, 0.25 * ret.N_pro_bhd_klasse[i]));
+                klassen.Add(new XY_Values(i, 0.25 * zBaeume.N_pro_bhd_klasse[i]));
             }
             
 
             if (bhdKlassenGroesse <= 0) { bhdKlassenGroesse = 1; }
 
-            var stammzahlKlassen = (from klasse in temp
+            var stammzahlKlassen = (from klasse in klassen
                                     group klasse by (int)klasse.X / bhdKlassenGroesse into bhdGroup
                                     select new XY_Values(bhdGroup.Key * bhdKlassenGroesse, bhdGroup.Sum(g => g.Y))).ToList<XY_Values>();
             return stammzahlKlassen;
