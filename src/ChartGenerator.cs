@@ -616,15 +616,13 @@ namespace SiWaWa
         /// </summary>
         public static List<XY_Values> getZuwachs(List<Bestand> bestaende)
         {
-            var aa = getGesamtproduktion(bestaende, 0);
-
             List<XY_Values> series = new List<XY_Values>();
             for (int i = 0; i < bestaende.Count; i++)
             {
                 if (i > 0)
                 {
-                    double cunt = bestaende[i].getVolumen(Baum.Baumzustand.lebendig) + bestaende[i].getVolumen(Baum.Baumzustand.geerntet) - bestaende[i - 1].getVolumen(Baum.Baumzustand.lebendig);
-                    series.Add(new XY_Values(i, cunt));
+                    double zuwachs = bestaende[i].getVolumen(Baum.Baumzustand.lebendig) + bestaende[i].getVolumen(Baum.Baumzustand.geerntet) - bestaende[i - 1].getVolumen(Baum.Baumzustand.lebendig);
+                    series.Add(new XY_Values(i, zuwachs));
                 }
             }
 
