@@ -89,7 +89,7 @@ namespace SiWaWa
             }
 
             // FindString matches by prefix. If no stand type matches, the first entry is used.
-            bestandstypen_ComboBox.SelectedIndex = bestandstypen_ComboBox.FindString(simulationsEinstellungen.Bestandestyp.Bezeichnung); ;
+            bestandstypen_ComboBox.SelectedIndex = bestandstypen_ComboBox.FindString(simulationsEinstellungen.Bestandestyp.Bezeichnung);
             
             if (bestandstypen_ComboBox.SelectedIndex == -1 && bestandstypen_ComboBox.Items.Count >= 0)
             {
@@ -481,8 +481,8 @@ namespace SiWaWa
             if (entwicklung_chart.ChartAreas.Count > 0)
             {
                 ChartArea cha = entwicklung_chart.ChartAreas[getAktiveChartArea(entwicklung_chart).Name];
-                double tmp = (double)simJahr / (double)(simulation.bestaende.Count - 1);
-                xPos = (cha.InnerPlotPosition.Width * tmp) + cha.InnerPlotPosition.X; ;
+                double tmp = (double)simJahr / (simulation.bestaende.Count - 1);
+                xPos = (cha.InnerPlotPosition.Width * tmp) + cha.InnerPlotPosition.X;
 
             }
             return xPos;
@@ -581,9 +581,8 @@ namespace SiWaWa
                 {
                     Chart charObject = (Chart)sender;
                     HitTestResult result = charObject.HitTest(e.X, e.Y);
-                    result = charObject.HitTest(e.X, e.Y);
-                    int prozent     = (int)Math.Round((decimal)charObject.ChartAreas[0].AxisY.PixelPositionToValue((int)e.Y));
-                    int simJahr     = (int)Math.Round((decimal)charObject.ChartAreas[0].AxisX.PixelPositionToValue((int)e.X));
+                    int prozent     = (int)Math.Round((decimal)charObject.ChartAreas[0].AxisY.PixelPositionToValue(e.Y));
+                    int simJahr     = (int)Math.Round((decimal)charObject.ChartAreas[0].AxisX.PixelPositionToValue(e.X));
 
 
                     
@@ -663,7 +662,6 @@ namespace SiWaWa
             {
                 Chart          charObject = (Chart)sender;
                 HitTestResult  result = charObject.HitTest(e.X, e.Y);
-                result = charObject.HitTest(e.X, e.Y);
                 if (result.PointIndex > 0)
                 {
                     
@@ -778,21 +776,6 @@ namespace SiWaWa
 
         private void setChartStylesEingriffe()
         {
-            VerticalLineAnnotation vla = new VerticalLineAnnotation();
-            vla.Height = 100;
-            vla.LineColor = Color.FromArgb(160, 255, 255, 0);
-            vla.LineWidth = 8;
-            vla.Name = eingriffe_chart.Name + @"_Annotion";
-            vla.Visible = true;
-            vla.Width = 0;
-            vla.X = 0;
-            vla.Y = 0;
-            vla.AllowMoving = true;
-            
-
-
-
-
             Series seriesEingriffe = new Series("Eingriffe");
 
             eingriffe_chart.Series.Add(seriesEingriffe);
@@ -814,7 +797,7 @@ namespace SiWaWa
             //ChartArea
             eingriffe_chart.Padding = new Padding(0, 0, 0, 0);
             //Achsen
-            eingriffe_chart.ChartAreas[0].AxisX.MajorGrid.Enabled = false; ;
+            eingriffe_chart.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
             eingriffe_chart.ChartAreas[0].AxisX.MajorGrid.Interval = 1;
             eingriffe_chart.ChartAreas[0].AxisX.Minimum = 0;
             
@@ -830,7 +813,7 @@ namespace SiWaWa
             //Datenbeschriftung
             eingriffe_chart.Series[0].LabelForeColor = System.Drawing.Color.Black;
             eingriffe_chart.Series[0].LabelBackColor = Color.FromArgb(180, Color.White);
-            eingriffe_chart.Series[0].Font = (Font)(new Font("Arial", 7, FontStyle.Bold));
+            eingriffe_chart.Series[0].Font = new Font("Arial", 7, FontStyle.Bold);
             eingriffe_klassisch_label.BackColor = eingriffeForm.getEingriffsColor(Eingriff.Eingriffstypen.KlassischeHochdurchforstung, 100);
             eingriffe_manuell_label.BackColor = eingriffeForm.getEingriffsColor(Eingriff.Eingriffstypen.ManuellerEingriff, 100);
             eingriffe_chart.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
@@ -1248,12 +1231,12 @@ namespace SiWaWa
                     // hdom_numericDropDown_ValueChanged, which both call berechneBonitaet. That
                     // call changes nothing here, because hdom_radioButton and bonitaet_radioButton
                     // share a panel and so cannot both be checked.
-                    this.alterNG_numericUpDown.Value = (decimal)this.bestandBenutzereingaben.AlterBerechnet;
+                    this.alterNG_numericUpDown.Value = this.bestandBenutzereingaben.AlterBerechnet;
                    
                     this.alterNG_numericUpDown.BackColor = Color.GreenYellow;
                     alterNG_radioButton.Checked = true;
                     
-                    this.alterManuel_numericUpDown.Value = (decimal)this.bestandBenutzereingaben.AlterBerechnet;
+                    this.alterManuel_numericUpDown.Value = this.bestandBenutzereingaben.AlterBerechnet;
                     this.alterManuel_numericUpDown.BackColor = Color.GreenYellow;
 
                     this.hdom_numericDropDown.Value = Convert.ToDecimal(Math.Round(this.bestandBenutzereingaben.getHdomSim(), 2));
@@ -1451,7 +1434,7 @@ namespace SiWaWa
             List<Baum> baeume = this.simulation.bestaende[currentSimJahr].getBaeume(Baum.Baumzustand.lebendig, bhdKlasse, bhdKlasse + bhdKlassengroesse).ToList<Baum>();
 
             //Eingriffsstärke in Prozent
-            double eingriffProzentGesamt = (double)anzBaeume / (double)baeume.Count;
+            double eingriffProzentGesamt = (double)anzBaeume / baeume.Count;
 
 
             
@@ -1526,7 +1509,7 @@ namespace SiWaWa
             List<Baum> baeume = this.simulation.bestaende[currentSimJahr].getBaeume(Baum.Baumzustand.geerntet, bhdKlasse, bhdKlasse + bhdKlassengroesse).ToList<Baum>();
 
             //Eingriffsstärke in Prozent
-            double eingriffProzentGesamt = (double)anzBaeume / (double)baeume.Count;
+            double eingriffProzentGesamt = (double)anzBaeume / baeume.Count;
 
 
             
@@ -1607,7 +1590,7 @@ namespace SiWaWa
                     if (result.Series.Name == Properties.Resources.Bhd + "-" + Properties.Resources.Lebendig && e.Button == MouseButtons.Left)
                     {
                         int bhdKlassenGroesse = (int)this.bhdKlassenGroesse_NUP.Value;
-                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue((int)e.Y));
+                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue(e.Y));
                         //Bhd Klasse
                         int bhdKlasse = (int)((DataPoint)result.Object).XValue;
                         this.eingriffManuell(bhdKlasse, anzBaeume, bhdKlassenGroesse);
@@ -1624,7 +1607,7 @@ namespace SiWaWa
                     else if (result.Series.Name == Properties.Resources.Bhd + "-"+ Properties.Resources.Geerntet && e.Button == MouseButtons.Left)
                     {
                         int bhdKlassenGroesse = (int)this.bhdKlassenGroesse_NUP.Value;
-                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue((int)e.Y));
+                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue(e.Y));
                         //Bhd Klasse
                         int bhdKlasse = (int)((DataPoint)result.Object).XValue;
                         this.eingriffManuellReverse(bhdKlasse, anzBaeume, bhdKlassenGroesse);
@@ -1632,7 +1615,6 @@ namespace SiWaWa
                     else if (result.Series.Name == Properties.Resources.Bhd + "-" + Properties.Resources.Geerntet && e.Button == MouseButtons.Right)
                     {
                         int bhdKlassenGroesse = (int)this.bhdKlassenGroesse_NUP.Value;
-                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue((int)e.Y));
                         //Bhd Klasse
                         int bhdKlasse = (int)((DataPoint)result.Object).XValue;
                         this.eingriffManuellReverse(bhdKlasse, bhdKlassenGroesse);
@@ -1710,7 +1692,7 @@ namespace SiWaWa
             eingriffManuellPanel.BorderStyle = BorderStyle.Fixed3D;
             eingriffManuellPanel.BackColor = Color.Gold;
             eingriffManuellPanel.Visible = false;
-            zustandsChart_panel.Controls.Add((Control)eingriffManuellPanel);
+            zustandsChart_panel.Controls.Add(eingriffManuellPanel);
 
          
 
@@ -1721,7 +1703,7 @@ namespace SiWaWa
             titleManuellEingriffLabel.Text = Properties.Resources.ManuelleEingriffeTitle + ":";
             titleManuellEingriffLabel.AutoSize = true;
             titleManuellEingriffLabel.Visible = false;
-            eingriffManuellPanel.Controls.Add((Control)titleManuellEingriffLabel);
+            eingriffManuellPanel.Controls.Add(titleManuellEingriffLabel);
 
             
             
@@ -1732,7 +1714,7 @@ namespace SiWaWa
             textManuellEingriffLabel.Text = Properties.Resources.ManuelleEingriffeTitleZusatz1;
             textManuellEingriffLabel.AutoSize = true;
             textManuellEingriffLabel.Visible = false;
-            eingriffManuellPanel.Controls.Add((Control)textManuellEingriffLabel);
+            eingriffManuellPanel.Controls.Add(textManuellEingriffLabel);
 
             textManuellEingriffLabel2.Font = new Font("Arial", 9, FontStyle.Regular);
             textManuellEingriffLabel2.Top = titleManuellEingriffLabel.Top + 15;
@@ -1740,7 +1722,7 @@ namespace SiWaWa
             textManuellEingriffLabel2.Text = "(" + Properties.Resources.ManuelleEingriffeTitleZusatz2 + ")";
             textManuellEingriffLabel2.AutoSize = true;
             textManuellEingriffLabel2.Visible = false;
-            eingriffManuellPanel.Controls.Add((Control)textManuellEingriffLabel2);
+            eingriffManuellPanel.Controls.Add(textManuellEingriffLabel2);
 
         }
 

@@ -455,9 +455,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool Visible { get; set; } = true;
         public double X { get; set; }
         public double Y { get; set; }
-        public double Width { get; set; }
         public double Height { get; set; }
-        public bool AllowMoving { get; set; }
     }
 
     public class LineAnnotation : Annotation
