@@ -409,11 +409,11 @@ namespace SiWaWa
         /// </summary>
         private void chartClickHandler(object sender, MouseEventArgs e)
         {
-            Chart charObject = (Chart)sender;
-            this.currentChartObject = charObject; 
+            Chart chartObject = (Chart)sender;
+            this.currentChartObject = chartObject; 
           
 
-            ChartArea chartArea = getAktiveChartArea(charObject);
+            ChartArea chartArea = getAktiveChartArea(chartObject);
             this.currentChartArea = chartArea;
 
             if (e.Button == MouseButtons.Left)
@@ -427,7 +427,7 @@ namespace SiWaWa
                      )
                 {
                     // Rounding snaps a click between bars to the nearest year.
-                    int simJahr = (int)Math.Round((decimal)charObject.ChartAreas[chartArea.Name].AxisX.PixelPositionToValue(e.X));
+                    int simJahr = (int)Math.Round((decimal)chartObject.ChartAreas[chartArea.Name].AxisX.PixelPositionToValue(e.X));
                     if (simJahr >= 0 && simJahr <= this.simulation.Simulationsdauer)
                     {
 
@@ -438,7 +438,7 @@ namespace SiWaWa
             }
             else if (e.Button == MouseButtons.Right)
             {
-                HitTestResult result = charObject.HitTest(e.X, e.Y);
+                HitTestResult result = chartObject.HitTest(e.X, e.Y);
                 if (result.ChartElementType == ChartElementType.LegendItem)
                 {
                     currentSeriesName = ((LegendItem)result.Object).Name;
@@ -481,8 +481,8 @@ namespace SiWaWa
             if (entwicklung_chart.ChartAreas.Count > 0)
             {
                 ChartArea cha = entwicklung_chart.ChartAreas[getAktiveChartArea(entwicklung_chart).Name];
-                double tmp = (double)simJahr / (simulation.bestaende.Count - 1);
-                xPos = (cha.InnerPlotPosition.Width * tmp) + cha.InnerPlotPosition.X;
+                double anteil = (double)simJahr / (simulation.bestaende.Count - 1);
+                xPos = (cha.InnerPlotPosition.Width * anteil) + cha.InnerPlotPosition.X;
 
             }
             return xPos;
@@ -523,25 +523,25 @@ namespace SiWaWa
 
             if (entwicklung_chart.Focused)
             {
-                int tmpCurretSimJahr = currentSimJahr;
+                int neuesSimJahr = currentSimJahr;
                 
                 if (keyData == Keys.Left || keyData == Keys.Right)
                 {
                     if (keyData == Keys.Left)
                     {
-                        tmpCurretSimJahr--;
+                        neuesSimJahr--;
                         
                     }
 
                     if (keyData == Keys.Right)
                     {
-                        tmpCurretSimJahr++;
+                        neuesSimJahr++;
                         
                     }
 
-                    if (tmpCurretSimJahr >= 0 && tmpCurretSimJahr <= simulation.Simulationsdauer)
+                    if (neuesSimJahr >= 0 && neuesSimJahr <= simulation.Simulationsdauer)
                     {
-                        this.updateCurrentSimJahr(tmpCurretSimJahr);
+                        this.updateCurrentSimJahr(neuesSimJahr);
                     }
                         return false;
                     
@@ -579,10 +579,10 @@ namespace SiWaWa
             {
                 try
                 {
-                    Chart charObject = (Chart)sender;
-                    HitTestResult result = charObject.HitTest(e.X, e.Y);
-                    int prozent     = (int)Math.Round((decimal)charObject.ChartAreas[0].AxisY.PixelPositionToValue(e.Y));
-                    int simJahr     = (int)Math.Round((decimal)charObject.ChartAreas[0].AxisX.PixelPositionToValue(e.X));
+                    Chart chartObject = (Chart)sender;
+                    HitTestResult result = chartObject.HitTest(e.X, e.Y);
+                    int prozent     = (int)Math.Round((decimal)chartObject.ChartAreas[0].AxisY.PixelPositionToValue(e.Y));
+                    int simJahr     = (int)Math.Round((decimal)chartObject.ChartAreas[0].AxisX.PixelPositionToValue(e.X));
 
 
                     
@@ -660,8 +660,8 @@ namespace SiWaWa
             if (e.Button == MouseButtons.Left &&
                 !manuell_HD_radioButton.Checked)
             {
-                Chart          charObject = (Chart)sender;
-                HitTestResult  result = charObject.HitTest(e.X, e.Y);
+                Chart          chartObject = (Chart)sender;
+                HitTestResult  result = chartObject.HitTest(e.X, e.Y);
                 if (result.PointIndex > 0)
                 {
                     
@@ -865,11 +865,11 @@ namespace SiWaWa
         #region Draw Chart Widgets
 
 
-        private static void hideChartAreas(Chart charObject)
+        private static void hideChartAreas(Chart chartObject)
         {
-            for (int i = 0; i < charObject.ChartAreas.Count; i++)
+            for (int i = 0; i < chartObject.ChartAreas.Count; i++)
             {
-                charObject.ChartAreas[i].Visible = false;
+                chartObject.ChartAreas[i].Visible = false;
             }
         }
 
@@ -1047,7 +1047,7 @@ namespace SiWaWa
         {
             try
             {
-                int b_stammzahl_tmp = this.simulationsEinstellungen.Stammzahl;
+                int tmpStammzahl = this.simulationsEinstellungen.Stammzahl;
 
                 UInt32 input_n = Convert.ToUInt32(stammzahl_textBox.Text);
 
@@ -1055,7 +1055,7 @@ namespace SiWaWa
 
                 if (!updateOk)
                 {
-                    this.simulationsEinstellungen.Stammzahl = b_stammzahl_tmp;
+                    this.simulationsEinstellungen.Stammzahl = tmpStammzahl;
                     this.stammzahl_textBox.Text = this.simulationsEinstellungen.Stammzahl.ToString();
                 }
 
@@ -1573,10 +1573,10 @@ namespace SiWaWa
         /// </summary>
         private void zustand_chart_MouseClick(object sender, MouseEventArgs e)
         {
-            Chart charObject = (Chart)sender;
-            this.currentChartObject = charObject;
-            this.currentChartArea = getAktiveChartArea(charObject);
-            HitTestResult result = charObject.HitTest(e.X, e.Y);
+            Chart chartObject = (Chart)sender;
+            this.currentChartObject = chartObject;
+            this.currentChartArea = getAktiveChartArea(chartObject);
+            HitTestResult result = chartObject.HitTest(e.X, e.Y);
 
             if (eingriffManuellPanel.Visible)
             {
@@ -1590,7 +1590,7 @@ namespace SiWaWa
                     if (result.Series.Name == Properties.Resources.Bhd + "-" + Properties.Resources.Lebendig && e.Button == MouseButtons.Left)
                     {
                         int bhdKlassenGroesse = (int)this.bhdKlassenGroesse_NUP.Value;
-                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue(e.Y));
+                        int anzBaeume = (int)Math.Round((decimal)chartObject.ChartAreas[getAktiveChartArea(chartObject).Name].AxisY.PixelPositionToValue(e.Y));
                         //Bhd Klasse
                         int bhdKlasse = (int)((DataPoint)result.Object).XValue;
                         this.eingriffManuell(bhdKlasse, anzBaeume, bhdKlassenGroesse);
@@ -1607,7 +1607,7 @@ namespace SiWaWa
                     else if (result.Series.Name == Properties.Resources.Bhd + "-"+ Properties.Resources.Geerntet && e.Button == MouseButtons.Left)
                     {
                         int bhdKlassenGroesse = (int)this.bhdKlassenGroesse_NUP.Value;
-                        int anzBaeume = (int)Math.Round((decimal)charObject.ChartAreas[getAktiveChartArea(charObject).Name].AxisY.PixelPositionToValue(e.Y));
+                        int anzBaeume = (int)Math.Round((decimal)chartObject.ChartAreas[getAktiveChartArea(chartObject).Name].AxisY.PixelPositionToValue(e.Y));
                         //Bhd Klasse
                         int bhdKlasse = (int)((DataPoint)result.Object).XValue;
                         this.eingriffManuellReverse(bhdKlasse, anzBaeume, bhdKlassenGroesse);
