@@ -134,28 +134,28 @@ namespace SiWaWa
             // Clamping keeps alpha within 50 to 250, inside the 0 to 255 that Color.FromArgb
             // accepts. For example, strength 20 gives 50 + 40 = 90, and 130 is clamped to 100,
             // giving 250.
-            int staerke2 = (int)Math.Round(staerke);
+            int begrenzteStaerke = (int)Math.Round(staerke);
 
-            if (staerke2 > 100)
+            if (begrenzteStaerke > 100)
             {
-                staerke2 = 100;
+                begrenzteStaerke = 100;
             }
-            if (staerke2 < 0)
+            if (begrenzteStaerke < 0)
             {
-                staerke2 = 0;
+                begrenzteStaerke = 0;
             }
 
             Color farbe = new Color();
             switch (typ)
             {
                 case Eingriff.Eingriffstypen.KlassischeHochdurchforstung:
-                    farbe = Color.FromArgb(50 + (staerke2 * 2), Color.ForestGreen);
+                    farbe = Color.FromArgb(50 + (begrenzteStaerke * 2), Color.ForestGreen);
                     break;
                 case Eingriff.Eingriffstypen.SituativeHochdurchforstung:
-                    farbe = Color.FromArgb(50 + (staerke2 * 2), Color.Peru);
+                    farbe = Color.FromArgb(50 + (begrenzteStaerke * 2), Color.Peru);
                     break;
                 case Eingriff.Eingriffstypen.ManuellerEingriff:
-                    farbe = Color.FromArgb(50 + (staerke2 * 2), Color.Gold);
+                    farbe = Color.FromArgb(50 + (begrenzteStaerke * 2), Color.Gold);
                     break;
                 // Types without a colour of their own get the same opaque gray as getDefaultColor,
                 // so they look like years without an intervention.
