@@ -1038,7 +1038,7 @@ namespace SiWaWa
             catch
             {
                 // Unparsable or non-positive input resets the box to 23.19.
-                grundflaeche_textBox.Text = 23.19.ToString();
+                grundflaeche_textBox.Text = SimulationsEinstellungen.DefaultGrundflaeche.ToString();
                 MessageBox.Show(Properties.Resources.ExceptionConvertMsg, Properties.Resources.ExceptionConvertTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -1066,7 +1066,7 @@ namespace SiWaWa
             {
                 // Unparsable input, which includes a negative number because ToUInt32 rejects it,
                 // resets the box to 1641.
-                stammzahl_textBox.Text = 1641.ToString();
+                stammzahl_textBox.Text = SimulationsEinstellungen.DefaultStammzahl.ToString();
                 MessageBox.Show(Properties.Resources.ExceptionConvertMsg, Properties.Resources.ExceptionConvertTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -1087,7 +1087,7 @@ namespace SiWaWa
             catch
             {
                 // The yield level must be greater than zero; otherwise the box resets to 1.
-                ertragsniveau_textBox.Text = 1.ToString();
+                ertragsniveau_textBox.Text = SimulationsEinstellungen.DefaultErtragsniveau.ToString();
                 MessageBox.Show(Properties.Resources.ExceptionConvertMsg, Properties.Resources.ExceptionConvertTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -1108,7 +1108,7 @@ namespace SiWaWa
             catch
             {
                 // Prior use may be zero but not negative; otherwise the box resets to 0.
-                bisherigeNutzung_textBox.Text = 0.ToString();
+                bisherigeNutzung_textBox.Text = SimulationsEinstellungen.DefaultBisherigeNutzung.ToString();
                 MessageBox.Show(Properties.Resources.ExceptionConvertMsg, Properties.Resources.ExceptionConvertTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -1851,9 +1851,9 @@ namespace SiWaWa
                     // The export goes through a temporary XML file that is read back as a DataSet
                     // for the spreadsheet. All temporary exports share this file name, so each one
                     // overwrites the last.
-                    SiwawaFileManager.exportBestandesliste(simulation.bestaende, Dokument.getFullTmpPath("siwawa_temp_export.xml"));
+                    SiwawaFileManager.exportBestandesliste(simulation.bestaende, Dokument.getFullTmpPath(SiwawaFileManager.defaultFilenameExportXmlTemp));
                     DataSet ds = new DataSet();
-                    ds.ReadXml(Dokument.getFullTmpPath("siwawa_temp_export.xml"));
+                    ds.ReadXml(Dokument.getFullTmpPath(SiwawaFileManager.defaultFilenameExportXmlTemp));
                     SiwawaFileManager.createExcelFileFromDataSet(ds);
                 }
                 catch (Exception ex)
@@ -1872,7 +1872,7 @@ namespace SiWaWa
         {
             if (this.simulation != null && this.simulation.bestaende != null && this.simulation.bestaende.Count > 0)
             {
-                string tempFilePath = Dokument.getFullTmpPath("siwawa_temp_export.xml");
+                string tempFilePath = Dokument.getFullTmpPath(SiwawaFileManager.defaultFilenameExportXmlTemp);
                 try
                 {
                     SiwawaFileManager.exportBestandesliste(simulation.bestaende, tempFilePath);
@@ -1913,7 +1913,7 @@ namespace SiWaWa
         {
             if (this.simulation != null && this.simulation.bestaende != null && this.simulation.bestaende.Count > 0)
             {
-                string tempFilePath = Dokument.getFullTmpPath("siwawa_temp_export.xml");
+                string tempFilePath = Dokument.getFullTmpPath(SiwawaFileManager.defaultFilenameExportXmlTemp);
                 try
                 {
                     SiwawaFileManager.exportBaumlisten(simulation.bestaende, tempFilePath);
