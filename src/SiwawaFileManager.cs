@@ -563,7 +563,7 @@ namespace SiWaWa
             // Email- Objekt erzeugen
             Microsoft.Office.Interop.Outlook.MailItem mail = (Microsoft.Office.Interop.Outlook.MailItem)app.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
             // Recipient hinzufügen (von app.settings)
-            Microsoft.Office.Interop.Outlook.Recipient oRecip = (Microsoft.Office.Interop.Outlook.Recipient) mail.Recipients.Add(Properties.Settings.Default.EmailAddressProblemReport);
+            Microsoft.Office.Interop.Outlook.Recipient oRecip = mail.Recipients.Add(Properties.Settings.Default.EmailAddressProblemReport);
             // Resolving checks the address from the settings against the Outlook address book
             // before sending.
             oRecip.Resolve();
