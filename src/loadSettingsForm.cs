@@ -154,7 +154,7 @@ namespace SiWaWa
             for (int index = 0; index < einstellungen.Count; index++)
             {
                 int max_length = 30;
-                string title = einstellungen[index].Titel.Substring(0, einstellungen[index].Titel.Length);
+                string title = einstellungen[index].Titel;
                 // A 45-character title is shown as its first 30 characters plus "...", 33
                 // characters in all.
                 if (einstellungen[index].Titel.Length > max_length)
