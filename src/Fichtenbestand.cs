@@ -21,7 +21,7 @@ namespace SiWaWa
         /// <summary>
         /// Calculates the specific tree number for a stand depending on the quadratic middle tree diameter <see cref="Kennzahlen.dg_cm(double, int)"/>, yield level <see cref="Ertragsniveau"/> and site class <see cref="Bonitaet"/>.
         /// </summary>
-        /// <param name="grundflaeche">basal area of the stand <see cref="Kennzahlen.Grundflaeche"/></param>
+        /// <param name="grundflaeche">basal area of the stand <see cref="Bestand.Grundflaeche"/></param>
         /// <param name="stammzahl">tree number of the stand</param>
         /// <param name="ertragsniveau">yield level of the stand <see cref="Ertragsniveau"/></param>
         /// <returns>specific tree number obtained from calculations</returns>
@@ -157,7 +157,7 @@ namespace SiWaWa
         }
 
         /// <summary>
-        /// Not needed for spruce trees, <see cref="Kiefernbestand"/> uses this function.
+        /// Not needed for spruce trees, <see cref="Buchenbestand"/> and <see cref="Eschenbestand"/> use this function.
         /// </summary>
         /// <param name="bhd_cm">dbh of a <see cref="Baum"/></param>
         /// <param name="hi">height of the <see cref="Baum"/></param>
