@@ -122,17 +122,17 @@ namespace SiWaWa
             
 
             //***ADD CHART AREAS BEFORE SIMULATION IS STARTED FOR AXIS RESCALING PURPOSES
-            ChartGenerator.addChartArea(entwicklung_chart, "Grundfläche", Properties.Resources.ChartEntwicklungXAchse, "[m2]",true);
-            ChartGenerator.addChartArea(entwicklung_chart, "Stammzahl", Properties.Resources.ChartEntwicklungXAchse, Properties.Resources.AnzahlStaemme, true);
-            ChartGenerator.addChartArea(entwicklung_chart, "dg, ddom, hdom", Properties.Resources.ChartEntwicklungXAchse, "[cm] , [m]", true);
-            ChartGenerator.addChartArea(entwicklung_chart, "Vorrat", Properties.Resources.ChartEntwicklungXAchse, "[m3]", true);
-            ChartGenerator.addChartArea(entwicklung_chart, "Volumen-Zuwachs", Properties.Resources.ChartEntwicklungXAchse, "[m3]", true);
-            ChartGenerator.addChartArea(entwicklung_chart, "Grundfläche (dg)", "dg", "[m2]", true);
-            ChartGenerator.addChartArea(entwicklung_chart, "Stammzahl (ddom)", "ddom", Properties.Resources.AnzahlStaemme, true);
-            ChartGenerator.addChartArea(entwicklung_chart, "Vorrat (ddom)", "ddom", "[m3]", true);
-            ChartGenerator.addChartArea(zustand_chart, "BHD", Properties.Resources.BhdKlasse + " [cm]", Properties.Resources.ChartZustandYAchse, false);
-            ChartGenerator.addChartArea(zustand_chart, "Höhe", Properties.Resources.HoehenKlasse + " [m]", Properties.Resources.ChartZustandYAchse, false);
-            ChartGenerator.addChartArea(zustand_chart, "Zuwachs pro BHD-Klasse", Properties.Resources.BhdKlasse, "[cm]", false);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaGrundflaeche, Properties.Resources.ChartEntwicklungXAchse, "[m2]",true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaStammzahl, Properties.Resources.ChartEntwicklungXAchse, Properties.Resources.AnzahlStaemme, true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaDgDdom, Properties.Resources.ChartEntwicklungXAchse, "[cm] , [m]", true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaVorrat, Properties.Resources.ChartEntwicklungXAchse, "[m3]", true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaZuwachs, Properties.Resources.ChartEntwicklungXAchse, "[m3]", true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaGrundflaecheDg, "dg", "[m2]", true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaStammzahlDdom, "ddom", Properties.Resources.AnzahlStaemme, true);
+            ChartGenerator.addChartArea(entwicklung_chart, ChartGenerator.ChartAreaVorratDdom, "ddom", "[m3]", true);
+            ChartGenerator.addChartArea(zustand_chart, ChartGenerator.ChartAreaBhd, Properties.Resources.BhdKlasse + " [cm]", Properties.Resources.ChartZustandYAchse, false);
+            ChartGenerator.addChartArea(zustand_chart, ChartGenerator.ChartAreaHoehe, Properties.Resources.HoehenKlasse + " [m]", Properties.Resources.ChartZustandYAchse, false);
+            ChartGenerator.addChartArea(zustand_chart, ChartGenerator.ChartAreaZuwachsProBhd, Properties.Resources.BhdKlasse, "[cm]", false);
 
             //Generate Chart Radiobuttons
             generateChartRadioButtons(entwicklungsChart_panel, entwicklung_chart);
@@ -174,44 +174,44 @@ namespace SiWaWa
                 // carry over to later runs.
                 chartGenerator = new ChartGenerator(this.entwicklung_chart, this.zustand_chart, simulation.bestaende, chartEinstellungen);
 
-                chartGenerator.drawEntwicklungsGrafik("Stammzahl", ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.lebendig), "N-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawEntwicklungsGrafik("Stammzahl", ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.verdraengt), "N-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawEntwicklungsGrafik("Stammzahl", ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.geerntet), "N-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche", ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.lebendig), "G-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche", ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.verdraengt), "G-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche", ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.geerntet), "G-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche", ChartGenerator.getGmax(simulation.bestaende), "Gmax", Properties.Settings.Default.SeriesColorGmax);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche", ChartGenerator.getGh(simulation.bestaende), "GA", Properties.Settings.Default.SeriesColorGa);
-                chartGenerator.drawEntwicklungsGrafik("dg, ddom, hdom", ChartGenerator.getDdom(simulation.bestaende), "ddom", Properties.Settings.Default.SeriesColorDdom);
-                chartGenerator.drawEntwicklungsGrafik("dg, ddom, hdom", ChartGenerator.getDg(simulation.bestaende), "dg", Properties.Settings.Default.SeriesColorDg);
-                chartGenerator.drawEntwicklungsGrafik("dg, ddom, hdom", ChartGenerator.getDgGeerntet(simulation.bestaende), "dg-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet, SeriesChartType.Point);
-                chartGenerator.drawEntwicklungsGrafik("dg, ddom, hdom", ChartGenerator.getHdom(simulation.bestaende), "hdom [m]", Properties.Settings.Default.SeriesColorHdom);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat", ChartGenerator.getGesamtproduktion(simulation.bestaende, simulationsEinstellungen.BisherigeNutzung), Properties.Resources.Gesamtproduktion, Properties.Settings.Default.SeriesColorGesamtproduktion);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat", ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.lebendig), "V-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat", ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.verdraengt), "V-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat", ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.geerntet), "V-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
-                chartGenerator.drawEntwicklungsGrafik("Volumen-Zuwachs", ChartGenerator.getZuwachs(simulation.bestaende), Properties.Resources.VolumenZuwachs, Properties.Settings.Default.SeriesColorZuwachs);
-                chartGenerator.drawEntwicklungsGrafik("Volumen-Zuwachs", ChartGenerator.getZuwachsDurchschnitt(simulation.bestaende,simulationsEinstellungen.BisherigeNutzung), Properties.Resources.ZuwachsDurchschnitt, Properties.Settings.Default.SeriesColorZuwachsDurchschnitt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaStammzahl, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.lebendig), "N-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaStammzahl, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.verdraengt), "N-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaStammzahl, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.geerntet), "N-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaeche, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.lebendig), "G-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaeche, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.verdraengt), "G-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaeche, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.geerntet), "G-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaeche, ChartGenerator.getGmax(simulation.bestaende), "Gmax", Properties.Settings.Default.SeriesColorGmax);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaeche, ChartGenerator.getGh(simulation.bestaende), "GA", Properties.Settings.Default.SeriesColorGa);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaDgDdom, ChartGenerator.getDdom(simulation.bestaende), "ddom", Properties.Settings.Default.SeriesColorDdom);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaDgDdom, ChartGenerator.getDg(simulation.bestaende), "dg", Properties.Settings.Default.SeriesColorDg);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaDgDdom, ChartGenerator.getDgGeerntet(simulation.bestaende), "dg-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet, SeriesChartType.Point);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaDgDdom, ChartGenerator.getHdom(simulation.bestaende), "hdom [m]", Properties.Settings.Default.SeriesColorHdom);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorrat, ChartGenerator.getGesamtproduktion(simulation.bestaende, simulationsEinstellungen.BisherigeNutzung), Properties.Resources.Gesamtproduktion, Properties.Settings.Default.SeriesColorGesamtproduktion);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorrat, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.lebendig), "V-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorrat, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.verdraengt), "V-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorrat, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.geerntet), "V-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaZuwachs, ChartGenerator.getZuwachs(simulation.bestaende), Properties.Resources.VolumenZuwachs, Properties.Settings.Default.SeriesColorZuwachs);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaZuwachs, ChartGenerator.getZuwachsDurchschnitt(simulation.bestaende,simulationsEinstellungen.BisherigeNutzung), Properties.Resources.ZuwachsDurchschnitt, Properties.Settings.Default.SeriesColorZuwachsDurchschnitt);
 
                 //Diameter related Charts
                 List<double> dgList = ChartGenerator.getDg(simulation.bestaende).Select(tmp => tmp.Y).ToList(); //used for X-Axis
                 // dgList supplies the X values. Each Y list below has one value per simulated year
                 // in the same order, so the pairs line up by index.
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche (dg)", dgList, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.lebendig).Select(tmp => tmp.Y).ToList(), "G-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche (dg)", dgList, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.verdraengt).Select(tmp => tmp.Y).ToList(), "G-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche (dg)", dgList, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.geerntet).Select(tmp => tmp.Y).ToList(), "G-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche (dg)", dgList, ChartGenerator.getGmax(this.simulation.bestaende).Select(tmp => tmp.Y).ToList(), "Gmax", Properties.Settings.Default.SeriesColorGmax);
-                chartGenerator.drawEntwicklungsGrafik("Grundfläche (dg)", dgList, ChartGenerator.getGh(this.simulation.bestaende).Select(tmp => tmp.Y).ToList(), "GA", Properties.Settings.Default.SeriesColorGa);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaecheDg, dgList, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.lebendig).Select(tmp => tmp.Y).ToList(), "G-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaecheDg, dgList, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.verdraengt).Select(tmp => tmp.Y).ToList(), "G-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaecheDg, dgList, ChartGenerator.getGrundflaeche(simulation.bestaende, Baum.Baumzustand.geerntet).Select(tmp => tmp.Y).ToList(), "G-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaecheDg, dgList, ChartGenerator.getGmax(this.simulation.bestaende).Select(tmp => tmp.Y).ToList(), "Gmax", Properties.Settings.Default.SeriesColorGmax);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaGrundflaecheDg, dgList, ChartGenerator.getGh(this.simulation.bestaende).Select(tmp => tmp.Y).ToList(), "GA", Properties.Settings.Default.SeriesColorGa);
 
                 //ddom related Charts
                 List<double> ddomList = ChartGenerator.getDdom(simulation.bestaende).Select(tmp => tmp.Y).ToList(); //used for X-Axis
                 // Same pairing as above, with ddom per year on X.
-                chartGenerator.drawEntwicklungsGrafik("Stammzahl (ddom)", ddomList, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.lebendig).Select(tmp => tmp.Y).ToList(), "N-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawEntwicklungsGrafik("Stammzahl (ddom)", ddomList, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.verdraengt).Select(tmp => tmp.Y).ToList(), "N-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawEntwicklungsGrafik("Stammzahl (ddom)", ddomList, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.geerntet).Select(tmp => tmp.Y).ToList(), "N-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat (ddom)", ddomList, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.lebendig).Select(tmp => tmp.Y).ToList(), "V-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat (ddom)", ddomList, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.verdraengt).Select(tmp => tmp.Y).ToList(), "V-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawEntwicklungsGrafik("Vorrat (ddom)", ddomList, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.geerntet).Select(tmp => tmp.Y).ToList(), "V-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaStammzahlDdom, ddomList, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.lebendig).Select(tmp => tmp.Y).ToList(), "N-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaStammzahlDdom, ddomList, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.verdraengt).Select(tmp => tmp.Y).ToList(), "N-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaStammzahlDdom, ddomList, ChartGenerator.getStammzahl(simulation.bestaende, Baum.Baumzustand.geerntet).Select(tmp => tmp.Y).ToList(), "N-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorratDdom, ddomList, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.lebendig).Select(tmp => tmp.Y).ToList(), "V-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorratDdom, ddomList, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.verdraengt).Select(tmp => tmp.Y).ToList(), "V-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawEntwicklungsGrafik(ChartGenerator.ChartAreaVorratDdom, ddomList, ChartGenerator.getVorrat(simulation.bestaende, Baum.Baumzustand.geerntet).Select(tmp => tmp.Y).ToList(), "V-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
                     
                 
 
@@ -363,17 +363,17 @@ namespace SiWaWa
             // Draws nothing until a run exists and the selected year is one of its states.
             if (simulation != null && simulation.bestaende.Count > currentSimJahr && currentSimJahr >= 0)
             {
-                chartGenerator.drawZustandsGrafik("BHD", simulation.bestaende[currentSimJahr].getStammzahl(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.Bhd + "-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawZustandsGrafik("BHD", simulation.bestaende[currentSimJahr].getStammzahl(Baum.Baumzustand.verdraengt, zustandsKlassenGroesse), Properties.Resources.Bhd + "-" + Properties.Resources.Verdraengt , Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawZustandsGrafik("BHD", simulation.bestaende[currentSimJahr].getStammzahl(Baum.Baumzustand.geerntet, zustandsKlassenGroesse), Properties.Resources.Bhd + "-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaBhd, simulation.bestaende[currentSimJahr].getStammzahl(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.Bhd + "-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaBhd, simulation.bestaende[currentSimJahr].getStammzahl(Baum.Baumzustand.verdraengt, zustandsKlassenGroesse), Properties.Resources.Bhd + "-" + Properties.Resources.Verdraengt , Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaBhd, simulation.bestaende[currentSimJahr].getStammzahl(Baum.Baumzustand.geerntet, zustandsKlassenGroesse), Properties.Resources.Bhd + "-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
 
-                chartGenerator.drawZustandsGrafik("Höhe", simulation.bestaende[currentSimJahr].getHoehenKlassen(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.Hoehe + "-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
-                chartGenerator.drawZustandsGrafik("Höhe", simulation.bestaende[currentSimJahr].getHoehenKlassen(Baum.Baumzustand.verdraengt, zustandsKlassenGroesse), Properties.Resources.Hoehe + "-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
-                chartGenerator.drawZustandsGrafik("Höhe", simulation.bestaende[currentSimJahr].getHoehenKlassen(Baum.Baumzustand.geerntet, zustandsKlassenGroesse), Properties.Resources.Hoehe + "-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaHoehe, simulation.bestaende[currentSimJahr].getHoehenKlassen(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.Hoehe + "-" + Properties.Resources.Lebendig, Properties.Settings.Default.SeriesColorLebendig);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaHoehe, simulation.bestaende[currentSimJahr].getHoehenKlassen(Baum.Baumzustand.verdraengt, zustandsKlassenGroesse), Properties.Resources.Hoehe + "-" + Properties.Resources.Verdraengt, Properties.Settings.Default.SeriesColorVerdraengt);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaHoehe, simulation.bestaende[currentSimJahr].getHoehenKlassen(Baum.Baumzustand.geerntet, zustandsKlassenGroesse), Properties.Resources.Hoehe + "-" + Properties.Resources.Geerntet, Properties.Settings.Default.SeriesColorGeerntet);
 
-                chartGenerator.drawZustandsGrafik("Zuwachs pro BHD-Klasse", simulation.bestaende[currentSimJahr].getZuwachsDurchschnittProBhdKlasse(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.ZuwachsProBhd, Properties.Settings.Default.SeriesColorZuwachsProBhd);
-                chartGenerator.drawZustandsGrafik("Zuwachs pro BHD-Klasse", simulation.bestaende[currentSimJahr].getZuwachsMinProBhdKlasse(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.ZuwachsProBhdMin, Properties.Settings.Default.SeriesColorZuwachsProBhdMin, SeriesChartType.Line);
-                chartGenerator.drawZustandsGrafik("Zuwachs pro BHD-Klasse", simulation.bestaende[currentSimJahr].getZuwachsMaxProBhdKlasse(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.ZuwachsProBhdMax, Properties.Settings.Default.SeriesColorZuwachsProBhdMax, SeriesChartType.Line);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaZuwachsProBhd, simulation.bestaende[currentSimJahr].getZuwachsDurchschnittProBhdKlasse(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.ZuwachsProBhd, Properties.Settings.Default.SeriesColorZuwachsProBhd);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaZuwachsProBhd, simulation.bestaende[currentSimJahr].getZuwachsMinProBhdKlasse(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.ZuwachsProBhdMin, Properties.Settings.Default.SeriesColorZuwachsProBhdMin, SeriesChartType.Line);
+                chartGenerator.drawZustandsGrafik(ChartGenerator.ChartAreaZuwachsProBhd, simulation.bestaende[currentSimJahr].getZuwachsMaxProBhdKlasse(Baum.Baumzustand.lebendig, zustandsKlassenGroesse), Properties.Resources.ZuwachsProBhdMax, Properties.Settings.Default.SeriesColorZuwachsProBhdMax, SeriesChartType.Line);
                 
 
                 this.chartGenerator.loadChartArea(zustand_chart, getAktiveChartArea(zustand_chart).Name);
@@ -394,7 +394,7 @@ namespace SiWaWa
                     // stays enabled and BHD is shown.
                     this.zustandsChart_panel.Enabled = true;
                     this.bhdKlassenGroesse_NUP.Enabled = true;
-                    zustand_chart.ChartAreas["BHD"].Visible = true;
+                    zustand_chart.ChartAreas[ChartGenerator.ChartAreaBhd].Visible = true;
 
                 }
                 zustand_chart.Update();
@@ -421,9 +421,9 @@ namespace SiWaWa
                 // These three areas plot dg or ddom on X, not years, so a click there cannot be
                 // mapped to a year.
                 if (this.chartGenerator != null &&
-                    chartArea.Name != "Grundfläche (dg)" &&
-                    chartArea.Name != "Stammzahl (ddom)" &&
-                    chartArea.Name != "Vorrat (ddom)"
+                    chartArea.Name != ChartGenerator.ChartAreaGrundflaecheDg &&
+                    chartArea.Name != ChartGenerator.ChartAreaStammzahlDdom &&
+                    chartArea.Name != ChartGenerator.ChartAreaVorratDdom
                      )
                 {
                     // Rounding snaps a click between bars to the nearest year.
@@ -612,7 +612,7 @@ namespace SiWaWa
                                         if (eingriffManuellAnwendbar)
                                         {
                                             updateCurrentSimJahr(simJahr);
-                                            ((RadioButton)zustandsChart_panel.Controls["BHD"]).Checked = true;
+                                            ((RadioButton)zustandsChart_panel.Controls[ChartGenerator.ChartAreaBhd]).Checked = true;
                                             // The lookup of the "BHD" radio button by name works
                                             // because generateChartRadioButtons names each button
                                             // after its chart area.
